@@ -1,0 +1,33 @@
+using BeidouProtocol.Utils;
+using System;
+
+namespace BeidouProtocol.Protocol.Protocol40.Packet
+{
+    /**
+     * 系统自检
+     */
+    public class BdXTZJ : BasePacket40
+    {
+        /**
+         * 频度设置
+         */
+        int frequency;
+
+        public BdXTZJ(int addr, int frequency)
+        {
+            SetUserAddr(addr);
+            this.frequency = frequency;
+        }
+
+        public override byte[] GetBody()
+        {
+            Byte[] body = DataConvert.Int2Bytes( frequency, 2 );
+            return body;
+        }
+
+        public override string GetHeader()
+        {
+            return "$XTZJ";
+        }
+    }
+}
