@@ -321,11 +321,11 @@ namespace BeidouTester.Pages
                     Global.Global.Handler.WriteBytes(bytes);
 
                     string str;
-                    // For B1, and for the $FDKJ, $DKRS and $DKST headers, only the header is
+                    // For 4.0, and for the $FDKJ, $DKRS and $DKST headers, only the header is
                     // logged as readable text, since the bytes are not shown as a string; other
                     // packets are shown as text with the trailing CRLF removed so the log line
                     // stays on one line.
-                    if (BdProtocol.Version == BdProtocolVersion.B1 ||
+                    if (BdProtocol.Version == BdProtocolVersion.BD4_0 ||
                         packet.GetHeader() == "$FDKJ" || packet.GetHeader() == "$DKRS" || packet.GetHeader() == "$DKST")
                     {
                         str = packet.GetHeader();

@@ -25,7 +25,7 @@ namespace BeidouSDK.Protocol
         {
             // Each branch builds the request for the generation chosen in Version; a version with
             // no branch gets null, so callers must check the result.
-            if (Version == BdProtocolVersion.BD1)
+            if (Version == BdProtocolVersion.BD4_0)
             {
                 BdICJC packet = new BdICJC(frame);
                 // A zero frame leaves the user address unset on the packet.
@@ -58,7 +58,7 @@ namespace BeidouSDK.Protocol
         /// <param name="frequency">终端申请频率</param>
         public static BasePacket QuerySignal(int userAddr, byte frequency = 0x0A)
         {
-            if (Version == BdProtocolVersion.BD1)
+            if (Version == BdProtocolVersion.BD4_0)
             {
                 return new BdGLJC(userAddr, frequency);
             }
@@ -78,11 +78,11 @@ namespace BeidouSDK.Protocol
         /// <param name="frequency">申请时长，单位：秒，1-20秒，不带入则1秒。</param>
         public static BasePacket SelfCheck(int userAddr, int frequency)
         {
-            if (Version == BdProtocolVersion.BD1)
+            if (Version == BdProtocolVersion.BD4_0)
             {
                 return new BdXTZJ(userAddr, frequency);
             }
-            // Self-check builds a packet only for BD1; every other version returns null.
+            // Self-check builds a packet only for BD4_0; every other version returns null.
             if (Version == BdProtocolVersion.BD2_1)
             {
                 return null;
@@ -95,7 +95,7 @@ namespace BeidouSDK.Protocol
         /// </summary>
         public static BasePacket LocationApply(int addr, bool isUrgency, int frequency)
         {
-            if (Version == BdProtocolVersion.BD1)
+            if (Version == BdProtocolVersion.BD4_0)
             {
                 return new BdDWSQ(addr, isUrgency, frequency);
             }
@@ -112,11 +112,11 @@ namespace BeidouSDK.Protocol
 
         /// <summary>
         /// Builds a text-message request. Argument order differs per generation, and the sender
-        /// address is used only by BD1.
+        /// address is used only by BD4_0.
         /// </summary>
         public static BasePacket TxPacket(int fromAddr, int toAddr, byte mode, byte[] datas)
         {
-            if (Version == BdProtocolVersion.BD1)
+            if (Version == BdProtocolVersion.BD4_0)
             {
                 return new BdTXSQ(fromAddr, mode, toAddr, datas);
             }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BeidouProtocol.Protocol.Protocol40;
 using BeidouProtocol.Protocol.Protocol40.Packet;
 using BeidouProtocol.Utils;
-using BeidouProtocol.Protocol.Protocol40.Radar.Bean;
 using BeidouProtocol.Protocol.Protocol40.Parse.Bean;
 
 namespace BeidouProtocol.Protocol.Protocol40.Parse

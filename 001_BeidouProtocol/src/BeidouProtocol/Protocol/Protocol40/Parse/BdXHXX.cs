@@ -1,7 +1,6 @@
 using BeidouProtocol.Protocol.Protocol40;
 using BeidouProtocol.Protocol.Protocol40.Packet;
 using BeidouProtocol.Utils;
-using BeidouProtocol.Protocol.Protocol40.Radar.Bean;
 
 namespace BeidouProtocol.Protocol.Protocol40.Parse
 {

@@ -1,4 +1,3 @@
-using BeidouProtocol.Protocol.Protocol40.Radar.Bean;
 using BeidouProtocol.Utils;
 
 namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean

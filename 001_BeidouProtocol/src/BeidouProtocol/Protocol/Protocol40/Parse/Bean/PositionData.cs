@@ -1,5 +1,4 @@
 using System;
-using BeidouProtocol.Protocol.Protocol40.Radar.Bean;
 using BeidouProtocol.Utils;
 
 namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
