@@ -2,20 +2,20 @@ using BeidouProtocol.Protocol;
 using BeidouProtocol.Protocol.Protocol0183;
 using BeidouProtocol.Protocol.Protocol0183.Parse;
 using BeidouProtocol.Protocol.Protocol21;
+using BeidouProtocol.Protocol.Protocol21.Packet;
 using BeidouProtocol.Protocol.Protocol21.Parse;
 using BeidouProtocol.Protocol.Protocol40;
+using BeidouProtocol.Protocol.Protocol40.Packet;
 using BeidouProtocol.Protocol.Protocol40.Parse;
 using BeidouProtocol.Utils;
 using BeidouSDK.Protocol;
 using BeidouSDK.Protocol.Protocol30;
 using BeidouSDK.Protocol.Protocol30.Parse;
-using BeidouSDK.Sdk;
 using BeidouSDK.Type;
 using BeidouTester.Dialog;
 using BeidouTester.Entity;
 using BeidouTester.Global;
 using BeidouTester.Logs;
-using BeidouTester.Utils;
 using Sunny.UI;
 
 namespace BeidouTester.Pages
@@ -67,6 +67,11 @@ namespace BeidouTester.Pages
         private bool IsRDSSCmd = false;
         private bool IsTxCmd = false;
         private bool IsContinueMode = false;
+
+        /// <summary>
+        /// 连续发送的报文
+        /// </summary>
+        private BasePacket ContinuePacket;
 
         #endregion 变量
 
@@ -370,6 +375,251 @@ namespace BeidouTester.Pages
 
         #endregion 用户调用
 
+        #region 控件事件
+
+        private void btnQueryIC_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.QueryIC(UserAddr, 0, 0), false, false);
+        }
+
+        private void btnSlaveInfo_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.QueryIC(UserAddr, 1, 0), false, false);
+        }
+
+        private void btnSlaveUser_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.QueryIC(UserAddr, 2, SlaveFrameIndex), false, false);
+            SlaveFrameIndex++;
+        }
+
+        private void btnQuerySignal_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.QuerySignal(UserAddr), false, false);
+        }
+
+        private void btnSystemCheck_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.SelfCheck(UserAddr, 1), false, false);
+        }
+
+        private void btnMultiCard_Click(object sender, EventArgs e)
+        {
+            Tx(new BdPacketFDKJ(), false, false);
+        }
+
+        private void ckbRNSS_CheckedChanged(object sender, EventArgs e)
+        {
+            Tx(new BdPacketDKST(ckbRNSS.Checked), false, false);
+        }
+
+        private void btnLocationRequest_Click(object sender, EventArgs e)
+        {
+            if (TryGetNumber(tbUrgencyTime, out double frequency))
+            {
+                Tx(BdProtocol.LocationApply(UserAddr, cmbUrgencyType.SelectedIndex == 0, (int)frequency), true, false);
+            }
+        }
+
+        private void btnLocationReport1_Click(object sender, EventArgs e)
+        {
+            if (TryGetNumber(tbLocationFrequency, out double frequency) && TryGetNumber(tbLocationAddress, out double addr) &&
+                TryGetNumber(tbLocationLongitude, out double longitude) && TryGetNumber(tbLocationLatitude, out double latitude) &&
+                TryGetNumber(tbLocationHeight, out double height))
+            {
+                Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketWAA((int)frequency, (int)addr, longitude, latitude, height) : null, true, false);
+            }
+        }
+
+        private void btnLocationReport2_Click(object sender, EventArgs e)
+        {
+            if (TryGetNumber(tbLocationReportAddress, out double addr) && TryGetNumber(tbLocationReportFrequency, out double frequency))
+            {
+                Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketWBA((int)addr, (int)frequency) : null, true, false);
+            }
+        }
+
+        private void btnQueryIMEI_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketGXM(2, "") : null, false, false);
+        }
+
+        private void btnSetIMEI_Click(object sender, EventArgs e)
+        {
+            Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketGXM(1, lalIMEISerial.Text) : null, false, false);
+        }
+
+        /// <summary>
+        /// 协议中没有携带卡号的报文
+        /// </summary>
+        private void btnGetCardNumber_Click(object sender, EventArgs e)
+        {
+            Tx(null, false, false);
+        }
+
+        private void btnAddCardNumber_Click(object sender, EventArgs e)
+        {
+            Tx(null, false, false);
+        }
+
+        private void btnTXA_Click(object sender, EventArgs e)
+        {
+            if (TryGetNumber(tbReceiveAddress, out double addr))
+            {
+                TxMessage((int)addr);
+            }
+        }
+
+        private void btnBroadcast_Click(object sender, EventArgs e)
+        {
+            if (TryGetNumber(lalBroadcast, out double addr))
+            {
+                TxMessage((int)addr);
+            }
+        }
+
+        private void btnStopTXA_Click(object sender, EventArgs e)
+        {
+            IsContinueMode = false;
+        }
+
+        private void ckbContinue_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!ckbContinue.Checked)
+            {
+                IsContinueMode = false;
+            }
+        }
+
+        private void btnClearSend_Click(object sender, EventArgs e)
+        {
+            tbSendMsg.Clear();
+        }
+
+        private void btnClearStatistics_Click(object sender, EventArgs e)
+        {
+            statistics.TxNumber = 0;
+            statistics.RxNumber = 0;
+            statistics.Feedback = 0;
+            ShowStatistics();
+        }
+
+        /// <summary>
+        /// 每秒刷新统计；连续发送时在频度与间隔都到期、且无待反馈的RDSS命令时再次发送
+        /// </summary>
+        private void timerSecond_Tick(object sender, EventArgs e)
+        {
+            if (ckbStatistics.Checked)
+            {
+                ShowStatistics();
+            }
+
+            if (IsContinueMode)
+            {
+                if (TxFrequency > 0)
+                {
+                    TxFrequency--;
+                }
+                if (TxInterval > 0)
+                {
+                    TxInterval--;
+                }
+                if (TxFrequency <= 0 && TxInterval <= 0 && !IsRDSSCmd)
+                {
+                    Tx(ContinuePacket, true, true);
+                }
+            }
+        }
+
+        private void btnReceiverFilter_Click(object sender, EventArgs e)
+        {
+            Filter(tbReceive, RxMsgList, tbReceiverFilter.Text);
+        }
+
+        private void btnReceiverClear_Click(object sender, EventArgs e)
+        {
+            tbReceive.Clear();
+            RxMsgList.Clear();
+        }
+
+        private void btnReceiverLogs_Click(object sender, EventArgs e)
+        {
+            rxLogDialog.Show();
+        }
+
+        private void btnFilterTx_Click(object sender, EventArgs e)
+        {
+            Filter(tbSendRecord, TxMsgList, tbRecordKey.Text);
+        }
+
+        private void btnClearTx_Click(object sender, EventArgs e)
+        {
+            tbSendRecord.Clear();
+            TxMsgList.Clear();
+        }
+
+        private void btnTxLog_Click(object sender, EventArgs e)
+        {
+            txLogDialog.Show();
+        }
+
+        /// <summary>
+        /// 发送短报文，连续模式跟随ckbContinue
+        /// </summary>
+        private void TxMessage(int addr)
+        {
+            byte[] datas;
+            if (ckbHex.Checked)
+            {
+                if (!DataConvert.IsHexString(tbSendMsg.Text))
+                {
+                    ShowWarningTip("请输入十六进制数据", 1000, true);
+                    return;
+                }
+                datas = DataConvert.Hex2Bytes(tbSendMsg.Text);
+            }
+            else
+            {
+                datas = DataConvert.String2Bytes(tbSendMsg.Text);
+            }
+
+            ContinuePacket = BdProtocol.TxPacket(UserAddr, addr, (byte)cmbTransmitMode.SelectedIndex, datas);
+            IsContinueMode = ckbContinue.Checked;
+            Tx(ContinuePacket, true, true);
+        }
+
+        private bool TryGetNumber(Control box, out double value)
+        {
+            if (double.TryParse(box.Text, out value))
+            {
+                return true;
+            }
+            ShowWarningTip("请输入数字", 1000, true);
+            return false;
+        }
+
+        private void ShowStatistics()
+        {
+            lalSendNumber.Text = statistics.TxNumber.ToString();
+            lalReceiveNumber.Text = statistics.RxNumber.ToString();
+            lalFeedback.Text = statistics.Feedback.ToString();
+            lalRatio.Text = (statistics.TxNumber == 0 ? 0 : statistics.RxNumber * 100.0 / statistics.TxNumber).ToString("F1") + "%";
+        }
+
+        private static void Filter(UITextBox textBox, List<string> list, string key)
+        {
+            textBox.Clear();
+            foreach (string msg in list)
+            {
+                if (msg.Contains(key))
+                {
+                    textBox.AppendText(msg);
+                }
+            }
+        }
+
+        #endregion 控件事件
+
         #region 内部响应
 
         /// <summary>
@@ -382,6 +632,14 @@ namespace BeidouTester.Pages
             // Example result: "2024/05/01 08:30:00 [Tx] ... \r\n"; each entry ends with a space
             // and CRLF so successive entries append as separate lines.
             return DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + " " + msg + " \r\n";
+        }
+
+        private void TxRecord(string msg)
+        {
+            msg = PacketMsg(msg);
+            LogHelper.Instance.Append(LogType.Send, msg);
+            AppendText(tbSendRecord, msg);
+            TxMsgList.Add(msg);
         }
 
         #region 输出
@@ -783,6 +1041,14 @@ namespace BeidouTester.Pages
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
+            else if (obj is BdParseGXM)
+            {
+                var parse = (BdParseGXM)obj;
+                this.Invoke(new Action(() =>
+                {
+                    lalIMEISerial.Text = parse.Info;
+                }));
+            }
             else if (obj is BdFKXX)
             {
                 var parse = (BdFKXX)obj;
@@ -835,10 +1101,10 @@ namespace BeidouTester.Pages
                 IsRDSSCmd = false;
                 if (isSuccess)
                 {
-                    // On a successful RDSS send the card's frequency label and the configured
-                    // interval become the pacing values. TryParse leaves 0 when the text is not a
+                    // On a successful RDSS send the card's frequency label (or tbSendFrequency while
+                    // ckbFrequency is checked) and the configured interval become the pacing values. TryParse leaves 0 when the text is not a
                     // number, for example before the card is queried.
-                    int.TryParse(lalFrequency.Text, out TxFrequency);
+                    int.TryParse(ckbFrequency.Checked ? tbSendFrequency.Text : lalFrequency.Text, out TxFrequency);
                     int.TryParse(tbSendInterval.Text, out TxInterval);
                 }
                 else
