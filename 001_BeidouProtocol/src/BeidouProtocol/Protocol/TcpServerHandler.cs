@@ -176,6 +176,12 @@ namespace BeidouProtocol.Protocol
                                 buffer.AddRange(datas);
                                 Handle();
                             }
+                            else if (client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0)
+                            {
+                                // Readable with nothing to read: the peer has closed. Closing the
+                                // stream clears Connected, so the listener discards this client.
+                                client.GetStream().Close();
+                            }
                         }
                         catch (Exception ex)
                         {

@@ -22,8 +22,8 @@ namespace BeidouProtocol.Protocol.Protocol0183
 
         public abstract void ParseBody(string[] arr);
         /// <summary>
-        /// Returns the bytes consumed including CR LF, or -1 when no line end is found or any step
-        /// throws.
+        /// Returns the bytes consumed including CR LF, or -1 when no line end is found; a line that
+        /// throws while parsing is still consumed.
         /// </summary>
         public int Parse(byte[] datas)
         {
@@ -38,7 +38,6 @@ namespace BeidouProtocol.Protocol.Protocol0183
             }
             catch
             {
-                parseLen = -1;
             }
             return parseLen;
         }
@@ -60,7 +59,7 @@ namespace BeidouProtocol.Protocol.Protocol0183
                 if (indexOfEnd > -1)
                 {
                     dataStr = dataStr.Substring(0, indexOfEnd);
-                    indexOfEnd = indexOfEnd + 2;
+                    parseLen = indexOfEnd = indexOfEnd + 2;
                     // The last "*" separates the checksum. A line without one still returns its
                     // length but leaves Body unset, so ParseBody is skipped.
                     int i = dataStr.LastIndexOf("*");
@@ -71,8 +70,8 @@ namespace BeidouProtocol.Protocol.Protocol0183
                         Origin = dataStr;
                         // Removes whitespace from the checksum text.
                         Check = Regex.Replace(s2, @"[\s]*", "");
-                        // A line with no comma before "*" makes Substring throw, and Parse returns
-                        // -1.
+                        // A line with no comma before "*" makes Substring throw; Parse still
+                        // returns the line's length, set above.
                         i = s1.IndexOf(",");
                         SetHeader(s1.Substring(0, i));
                         Body = s1.Substring(i + 1);

@@ -59,8 +59,8 @@ namespace BeidouProtocol.Protocol.Protocol21
          */
         public int Parse(byte[] datas)
         {
-            // Any exception in parsing, such as a missing comma, is turned into a return value of
-            // -1.
+            // Any exception in parsing, such as a missing comma, is swallowed; a line that was
+            // found is still consumed.
             try
             {
                 parseLen = PreParse(datas);
@@ -77,7 +77,6 @@ namespace BeidouProtocol.Protocol.Protocol21
             }
             catch
             {
-                parseLen = -1;
             }
             return parseLen;
         }
@@ -107,7 +106,7 @@ namespace BeidouProtocol.Protocol.Protocol21
                 if (index > -1)
                 {
                     datasStr = datasStr.Substring(0, index);
-                    index += 2;
+                    parseLen = index += 2;
                     // The last '*' separates the checksum. Without a '*' the frame is consumed but
                     // Body stays null, and the checksum is never verified.
                     int commaIndex = datasStr.LastIndexOf("*");
@@ -118,7 +117,7 @@ namespace BeidouProtocol.Protocol.Protocol21
                         Origin = datasStr;
                         Check = Regex.Replace(checkStr, @"[\s]*", "");
                         // With no comma, IndexOf returns -1 and Substring(0, -1) throws an
-                        // exception, which Parse turns into -1.
+                        // exception; Parse still returns the length set above.
                         int commaIndexIndex = headerBody.IndexOf(",");
                         SetHeader(headerBody.Substring(0, commaIndexIndex));
                         Body = headerBody.Substring(commaIndexIndex + 1);

@@ -5,7 +5,8 @@ namespace BeidouProtocol.Protocol.Protocol40
 {
     /// <summary>
     /// Parses an incoming frame laid out as header + length(2) + address(3) + body + checksum(1).
-    /// Parse returns the bytes consumed, or -1 when the frame is incomplete or bad.
+    /// Parse returns the bytes consumed, or -1 when the frame is incomplete or its framing is bad;
+    /// a complete frame whose body throws is still consumed.
     /// </summary>
     public abstract class BaseParse40 : BaseProtocol40, BaseParse
     {
@@ -14,7 +15,7 @@ namespace BeidouProtocol.Protocol.Protocol40
         public const int MinDataLen = 7;
 
 
-        private int parseLen;
+        private int parseLen = -1;
 
         //包长度
         private byte[] DataLen = new byte[2];
@@ -73,7 +74,6 @@ namespace BeidouProtocol.Protocol.Protocol40
             }
             catch
             {
-                parseLen = -1;
             }
 
             return parseLen;

@@ -58,8 +58,8 @@ namespace BeidouSDK.Protocol.Protocol30
         public string Origin { get; set; }
 
         /// <summary>
-        /// Returns the number of bytes taken, CR LF included, or -1 when no full sentence was found
-        /// or parsing threw; any exception is swallowed and reported as -1.
+        /// Returns the number of bytes taken, CR LF included, or -1 when no full sentence was
+        /// found; any exception is swallowed, and a sentence that throws is still taken.
         /// </summary>
         public int Parse(byte[] datas)
         {
@@ -76,7 +76,6 @@ namespace BeidouSDK.Protocol.Protocol30
             }
             catch
             {
-                parseLen = -1;
             }
             return parseLen;
         }
@@ -93,7 +92,7 @@ namespace BeidouSDK.Protocol.Protocol30
                     str = str.Substring(0, index);
                     // The two bytes are added so the returned length counts the CR LF;
                     // "$X,1*00\r\n" gives 9.
-                    index += 2;
+                    parseLen = index += 2;
 
                     string body, check;
                     // The last '*' is used, so a '*' inside the body stays in the body.
@@ -108,7 +107,7 @@ namespace BeidouSDK.Protocol.Protocol30
                         Check = Regex.Replace(check, @"[\s]*", "");
                         int addrPos = body.IndexOf(",");
                         // If the body has no comma, IndexOf returns -1 and Substring throws; Parse
-                        // catches that and returns -1.
+                        // catches that and returns the length set above.
                         SetHeader(body.Substring(0, addrPos));
                         Body = body.Substring(addrPos + 1);
                     }

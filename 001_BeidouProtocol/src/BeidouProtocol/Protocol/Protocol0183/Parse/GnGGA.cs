@@ -91,7 +91,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
 
             HhmmssSSS = arr[0];
             DateTime today = DateTime.Today;
-            // Time must be exactly hhmmss.fff; any other format throws and Parse returns -1.
+            // Time must be exactly hhmmss.fff; any other format throws.
             DateTime utc = DateTime.ParseExact(HhmmssSSS, "HHmmss.fff", CultureInfo.CurrentCulture);
             // Adds 8 hours to the UTC time. Only the resulting time of day is kept and paired with
             // today's local date, so a crossing past midnight does not change the date.

@@ -49,10 +49,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
 
         public override string GetHeader()
         {
-            // The header omits the leading "$" that the other headers carry. BasePacket0183 starts
-            // the checksum at byte 1, so the first character of this header is left out of the
-            // checksum.
-            return "PCAS03";
+            return "$PCAS03";
         }
     }
 }

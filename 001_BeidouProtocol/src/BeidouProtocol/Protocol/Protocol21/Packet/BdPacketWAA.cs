@@ -83,9 +83,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
 
             //获取当前时间
             DateTime today = System.DateTime.Now;
-            // Hour, minute and second are written without zero padding. For example, 9:05:07 gives
-            // "957.00".
-            this.time = String.Format("{0}{1}{2}.00", today.Hour, today.Minute, today.Second);
+            this.time = String.Format("{0:00}{1:00}{2:00}.00", today.Hour, today.Minute, today.Second);
 
             //经度
             int du = (int)longitude;
@@ -101,7 +99,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             {
                 miao = longitudes[1];
             }
-            this.longitude = String.Format("{0}{1}.{2}", du, fen, miao);
+            this.longitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
             this.longitudeDir = "E";
             // This tests the remainder left after whole minutes are taken away, not the original
             // longitude.
@@ -122,7 +120,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             {
                 miao = longitudes[1];
             }
-            this.latitude = String.Format("{0}{1}.{2}", du, fen, miao);
+            this.latitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
             this.latitudeDir = "N";
             if (latitude < 0)
             {

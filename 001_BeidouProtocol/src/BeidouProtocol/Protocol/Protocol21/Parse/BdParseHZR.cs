@@ -56,8 +56,8 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             int i = 0;
             UserAddr = ParseUtils.Str2Int(arr[i++]);
             Count = ParseUtils.Str2Int(arr[i++]);
-            // Reading past the end of arr throws. Parse catches that and returns -1, and the
-            // receipts added before the throw stay in the list.
+            // Reading past the end of arr throws. Parse catches that, and the receipts added
+            // before the throw stay in the list.
             for (int j = 0; j < Count; j++)
             {
                 string sendTime = arr[i++];

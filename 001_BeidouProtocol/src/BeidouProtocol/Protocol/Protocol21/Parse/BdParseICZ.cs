@@ -46,7 +46,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
 
         /// <summary>
         /// The loop trusts Num rather than arr.Length. If Num is larger than the number of fields
-        /// present, indexing throws and Parse returns -1.
+        /// present, indexing throws.
         /// </summary>
         public override void ParseBody(string[] arr)
         {

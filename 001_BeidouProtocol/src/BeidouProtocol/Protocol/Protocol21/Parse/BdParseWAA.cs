@@ -4,7 +4,7 @@ using System;
 namespace BeidouProtocol.Protocol.Protocol21.Parse
 {
     /// <summary>
-    /// Position report: type, frequency, user address, time, then longitude, latitude and height,
+    /// Position report: type, frequency, user address, time, then latitude, longitude and height,
     /// each followed by its direction or unit.
     /// </summary>
     public class BdParseWAA : BaseParse21
@@ -73,7 +73,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
 
         /// <summary>
         /// Needs ten fields. The time field is read as hhmmss.ss, so a shorter time field throws in
-        /// Substring and Parse returns -1.
+        /// Substring.
         /// </summary>
         public override void ParseBody(string[] arr)
         {
@@ -98,10 +98,10 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             Time = Time.AddMinutes(minute);
             Time = Time.AddSeconds(second);
             Time = Time.AddMilliseconds(millSecond);
-            Longitude = arr[i++];
-            LongitudeDir = arr[i++];
             Latitude = arr[i++];
             LatitudeDir = arr[i++];
+            Longitude = arr[i++];
+            LongitudeDir = arr[i++];
             Height = arr[i++];
             HeightUnit = arr[i++];
         }

@@ -131,8 +131,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             Content = DataConvert.SubBytes(datas, index, l);
             index += l;
 
-            // Throws if the content fills the body with no CRC byte left; Parse then reports the
-            // whole frame as -1.
+            // Throws if the content fills the body with no CRC byte left.
             Crc = datas[index];
         }
     }

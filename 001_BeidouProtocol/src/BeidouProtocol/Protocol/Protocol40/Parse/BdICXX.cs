@@ -147,8 +147,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             int index = 0;
             Frame = datas[index++];
 
-            // The frame-0 layout needs 11 body bytes. Only 1 is checked, so a shorter body throws
-            // and the whole frame is reported as -1.
+            // The frame-0 layout needs 11 body bytes. Only 1 is checked, so a shorter body throws.
             if (Frame == 0)
             {
                 Broadcast = DataConvert.Bytes2Int(DataConvert.SubBytes(datas, index, 3));

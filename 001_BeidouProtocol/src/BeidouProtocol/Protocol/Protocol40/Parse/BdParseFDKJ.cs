@@ -36,7 +36,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             int index = 0;
             CardNum = datas[index++];
             // The count is not checked against the body length; if the body is too short, the
-            // slice or CardSlot may fail, and Parse then reports -1.
+            // slice or CardSlot may fail.
             for (int i = 0; i < CardNum; i++)
             {
                 CardSlots.Add(new CardSlot(DataConvert.SubBytes(datas, index, 4)));   //获取卡槽信息

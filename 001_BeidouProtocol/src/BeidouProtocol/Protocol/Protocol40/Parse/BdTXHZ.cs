@@ -34,7 +34,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             }
         }
 
-        internal List<ReceiptData> Receipts
+        public List<ReceiptData> Receipts
         {
             get
             {

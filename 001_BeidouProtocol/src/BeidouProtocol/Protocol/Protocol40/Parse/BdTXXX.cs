@@ -74,10 +74,10 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
                 return;
             }
             var currentIndex = 0;
-            byte flag = datas[currentIndex++];
-            // Only bit 0x20 of the flag byte is read. It selects code mode, and otherwise the mode
-            // is Chinese characters.
-            if ((flag & 0x20) == 0x20)
+            this.Type = datas[currentIndex++];
+            // Only bit 0x20 of the flag byte sets the mode. It selects code mode, and otherwise the
+            // mode is Chinese characters.
+            if ((this.Type & 0x20) == 0x20)
             {
                 this.Mode = 1;
             }
@@ -99,7 +99,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
 
             // A code-mode message whose first content byte is 0xA4 is shown as mixed encoding.
             // This matches the prefix that BdTXSQ adds when mode is 2.
-            if (this.Mode == 1 && this.Content[0] == 0xA4)
+            if (this.Mode == 1 && this.Content != null && this.Content[0] == 0xA4)
             {
                 this.Mode = 2;
             }

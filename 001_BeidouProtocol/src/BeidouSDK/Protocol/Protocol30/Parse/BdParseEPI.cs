@@ -173,7 +173,7 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
 
             // Expects the form hhmmss.ff. Substring(7, 2) reads the two digits after the point and
             // scales them by 10 to get milliseconds: "204917.503" gives 20:49:17.500. A shorter
-            // string throws, and Parse turns that into -1.
+            // string throws.
             string timeStr = arr[5];//毫秒, 如204917.503
             // The date is always today's local date, so a report received near midnight can land
             // on the wrong day.

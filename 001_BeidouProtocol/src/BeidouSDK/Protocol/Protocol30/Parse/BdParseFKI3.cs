@@ -83,7 +83,7 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             if (arr == null || arr.Length < 5) return;
             string timeStr = arr[0];
             DateTime today = DateTime.Today;
-            // ParseExact throws on anything other than six digits, and Parse then returns -1.
+            // ParseExact throws on anything other than six digits.
             DateTime time0 = DateTime.ParseExact(timeStr, "HHmmss", CultureInfo.CurrentCulture);
             // The eight-hour shift wraps past midnight without changing the date, because only the
             // time of day is kept; 200000 becomes 04:00:00 today.

@@ -137,8 +137,7 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             int.TryParse(arr[1], out OldBsCount);
             int index = 2;
             // The counts come from the sentence itself. Field positions are not checked against
-            // arr.Length, so a count larger than the fields present throws, and Parse turns that
-            // into -1.
+            // arr.Length, so a count larger than the fields present throws.
             for (int i = 0; i < OldBsCount; i++)
             {
                 // Each old-scheme beam takes three fields and each new-scheme beam takes four;

@@ -206,7 +206,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
             // LongSs / 10 is integer division, so the tenths only add a whole second once they
             // reach 10. For example, S=12 and Ss=7 gives 12.
             curLen = this.LongS + this.LongSs / 10;
-            this.Longitude = (float)(this.LongD + (this.LongM * 60) + (curLen * 3600));
+            this.Longitude = (float)(this.LongD + (this.LongM / 60.0) + (curLen / 3600.0));
             this.Desc_Longitude = this.LongD + "°" + this.LongM + "′" + curLen + "″";
 
             this.LatD = bytes[nextLen++];
@@ -214,7 +214,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
             this.LatS = bytes[nextLen++];
             this.LatSs = bytes[nextLen++];
             curLen = this.LatS + this.LatSs / 10;
-            this.Latitude = (float)(this.LatD + (this.LatM * 60) + (curLen * 3600));
+            this.Latitude = (float)(this.LatD + (this.LatM / 60.0) + (curLen / 3600.0));
             this.Desc_Latitude = this.LatD + "°" + this.LatM + "′" + curLen + "″";
 
             byte eastFlag = bytes[nextLen];

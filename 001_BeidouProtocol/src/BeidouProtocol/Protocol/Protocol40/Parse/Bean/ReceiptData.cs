@@ -3,7 +3,7 @@ using BeidouProtocol.Utils;
 
 namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
 {
-    class ReceiptData
+    public class ReceiptData
     {
         private byte sendHour;
         private byte sendMinute;
