@@ -1324,6 +1324,7 @@ namespace BeidouTester.Pages
             lalEmail.Text = "意见/反馈 feedback@contoso.example";
             lalEmail.TextAlign = ContentAlignment.MiddleCenter;
 
+            timerSecond.Enabled = true;
             timerSecond.Interval = 1000;
             timerSecond.Tick += timerSecond_Tick;
 

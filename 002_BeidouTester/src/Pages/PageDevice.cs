@@ -356,8 +356,8 @@ namespace BeidouTester.Pages
             {
                 // Without a terminal handler the continuous-send checkbox is cleared so a
                 // repeating send stops instead of showing this message on every tick.
-                MessageBox.Show("终端未连接");
                 ckbContinue.Checked = false;
+                MessageBox.Show("终端未连接");
             }
         }
 
