@@ -132,6 +132,7 @@ namespace Beidou.Tests
             var txxx = (BdTXXX)ProtocolParse.Parse(Frame40("$TXXX", 0x60, 0, 0, 1, 10, 20, 0, 0, 0));
             Assert.Equal(0x60, txxx.Type);
             Assert.Equal(1, txxx.Mode);
+            Assert.Contains("内容：()", txxx.ToString());
         }
 
         // Item 6: receipts are readable by callers.

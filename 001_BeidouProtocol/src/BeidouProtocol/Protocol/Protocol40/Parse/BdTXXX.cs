@@ -94,12 +94,12 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             int len = DataConvert.Bytes2Int(DataConvert.SubBytes(datas, currentIndex, 2));
             len = len / 8;
             currentIndex += 2;
-            this.Content = DataConvert.SubBytes(datas, currentIndex, len);
+            this.Content = DataConvert.SubBytes(datas, currentIndex, len) ?? new byte[0];
             currentIndex += len;
 
             // A code-mode message whose first content byte is 0xA4 is shown as mixed encoding.
             // This matches the prefix that BdTXSQ adds when mode is 2.
-            if (this.Mode == 1 && this.Content != null && this.Content[0] == 0xA4)
+            if (this.Mode == 1 && this.Content.Length > 0 && this.Content[0] == 0xA4)
             {
                 this.Mode = 2;
             }
