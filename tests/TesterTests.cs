@@ -75,9 +75,17 @@ namespace Beidou.Tests
             using (var peer = new Peer())
             using (var app = new App(peer, 1))
             {
+                // Sentences arrive on pool threads while the RNSS tab has never been shown.
+                for (int i = 0; i < 20; i++)
+                {
+                    peer.Send("GPGSV,2,1,05,01,45,120,40,03,30,200,35,07,60,300,42,08,10,050,00");
+                    peer.Send("GPGSV,2,2,05,11,75,010,38");
+                }
                 peer.Send("GPGGA,082030.000,3958.1234,N,11620.5678,E,1,08,1.2,45.6,M,0.0,M,,");
                 Ui.Until(() => app.Rnss<Label>("lalAltitude").Text == "45.6M");
                 Assert.Equal("1.2", Ui.Run(() => app.Rnss<Label>("lalHdop").Text));
+                Assert.Equal("4/5", Ui.Run(() => app.Rnss<Label>("lalViewNumber").Text + "/" + app.Rnss<Label>("lalTotalNumber").Text));
+                Assert.Empty(Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f != app.Form && f.Visible).ToList()));
             }
         }
 
