@@ -224,7 +224,7 @@ namespace Beidou.Tests
             }
         }
 
-        static int FreeTcpPort()
+        internal static int FreeTcpPort()
         {
             var l = new TcpListener(Loopback, 0);
             l.Start();
@@ -232,7 +232,7 @@ namespace Beidou.Tests
             finally { l.Stop(); }
         }
 
-        static int FreeUdpPort()
+        internal static int FreeUdpPort()
         {
             using (var u = new UdpClient(new IPEndPoint(Loopback, 0)))
                 return ((IPEndPoint)u.Client.LocalEndPoint).Port;

@@ -18,24 +18,6 @@ namespace Beidou.Tests
     {
         const string GoodRmc = "$GNRMC,023543.000,A,3954.6000,N,11630.0000,E,0.00,0.00,010124,,,A*7D\r\n";
 
-        // A 4.0 frame: header, 2-byte length, 3-byte address, body, checksum.
-        static byte[] Frame40(string header, params byte[] body)
-        {
-            var f = Encoding.ASCII.GetBytes(header).Concat(new byte[5]).Concat(body).Concat(new byte[1]).ToArray();
-            f[header.Length + 1] = (byte)f.Length;
-            f[f.Length - 1] = DataConvert.GetChecksum(f, 0, f.Length - 1);
-            return f;
-        }
-
-        static int FreePort(SocketType type, ProtocolType protocol)
-        {
-            using (var s = new Socket(AddressFamily.InterNetwork, type, protocol))
-            {
-                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
-                return ((IPEndPoint)s.LocalEndPoint).Port;
-            }
-        }
-
         // Item 1: a complete sentence whose body throws is still consumed.
         [Theory]
         [InlineData("$GNGGA,,,,,,0,00,25.5,,,,,,*64")]
@@ -57,7 +39,7 @@ namespace Beidou.Tests
         [Fact]
         public void Frame40ThatThrowsIsConsumed()
         {
-            var f = Frame40("$ICXX", 0);
+            var f = Wire.Frame40("$ICXX", 0, 0);
             Assert.Equal(f.Length, ProtocolParse.Parse(f).GetParseLen());
         }
 
@@ -65,7 +47,7 @@ namespace Beidou.Tests
         [Fact]
         public void UdpServerHandlerDeliversFramesAfterNoFixSentence()
         {
-            int port = FreePort(SocketType.Dgram, ProtocolType.Udp);
+            int port = HandlerTests.FreeUdpPort();
             var got = new ConcurrentQueue<object>();
             var handler = new UdpServerHandler("127.0.0.1", port);
             handler.RxNotify += got.Enqueue;
@@ -92,7 +74,7 @@ namespace Beidou.Tests
         public void DwxxPositionDividesMinutesAndSeconds()
         {
             var body = new byte[] { 0, 0, 0, 1, 10, 20, 30, 0, 116, 30, 0, 0, 39, 54, 36, 0, 0, 0, 0, 0 };
-            var p = ((BdDWXX)ProtocolParse.Parse(Frame40("$DWXX", body))).Position;
+            var p = ((BdDWXX)ProtocolParse.Parse(Wire.Frame40("$DWXX", 0, body))).Position;
             Assert.Equal(116.5, p.Longitude, 4);
             Assert.Equal(39.91, p.Latitude, 4);
         }
@@ -129,7 +111,7 @@ namespace Beidou.Tests
         [Fact]
         public void TxxxEmptyCodeMessageKeepsType()
         {
-            var txxx = (BdTXXX)ProtocolParse.Parse(Frame40("$TXXX", 0x60, 0, 0, 1, 10, 20, 0, 0, 0));
+            var txxx = (BdTXXX)ProtocolParse.Parse(Wire.Frame40("$TXXX", 0, 0x60, 0, 0, 1, 10, 20, 0, 0, 0));
             Assert.Equal(0x60, txxx.Type);
             Assert.Equal(1, txxx.Mode);
             Assert.Contains("内容：()", txxx.ToString());
@@ -139,7 +121,7 @@ namespace Beidou.Tests
         [Fact]
         public void TxhzReceiptsArePublic()
         {
-            var txhz = (BdTXHZ)ProtocolParse.Parse(Frame40("$TXHZ", 1, 10, 5, 10, 7));
+            var txhz = (BdTXHZ)ProtocolParse.Parse(Wire.Frame40("$TXHZ", 0, 1, 10, 5, 10, 7));
             Assert.Equal(7, txhz.Receipts.Single().ReceiptMinute);
         }
 
@@ -147,7 +129,7 @@ namespace Beidou.Tests
         [Fact]
         public void TcpServerHandlerAcceptsNextClientAfterPeerCloses()
         {
-            int port = FreePort(SocketType.Stream, ProtocolType.Tcp);
+            int port = HandlerTests.FreeTcpPort();
             var got = new BlockingCollection<object>();
             var handler = new TcpServerHandler("127.0.0.1", port);
             handler.RxNotify += got.Add;

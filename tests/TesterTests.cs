@@ -98,9 +98,8 @@ namespace Beidou.Tests
                 app.Click("btnQueryIC");
                 Assert.StartsWith("$CCICA,0,0*", peer.Expect("$CCICA"));
                 peer.Send("BDICI,0123456,00000001,2097151,0,60,3,N,5");
-                Ui.Until(() => app.Device<Label>("lalCardNumber").Text == "123456");
-                Assert.Equal("60", Ui.Run(() => app.Device<Label>("lalFrequency").Text));
-                Assert.Equal("2097151", Ui.Run(() => app.Device<Label>("lalBroadcast").Text));
+                Ui.Until(() => app.Device<Label>("lalCardNumber").Text == "123456" && app.Device<Label>("lalBroadcast").Text == "2097151"
+                    && app.Device<Label>("lalFrequency").Text == "60");
             }
         }
 
@@ -217,7 +216,7 @@ namespace Beidou.Tests
 
         private static GnGSV Gsv(string body)
         {
-            return (GnGSV)ProtocolParse.Parse(Peer.Sentence(body));
+            return (GnGSV)ProtocolParse.Parse(Wire.Bytes(Wire.Sentence("$" + body)));
         }
 
         /// <summary>The main window, connected as a TCP client of the peer with the given protocol index.</summary>
@@ -257,15 +256,13 @@ namespace Beidou.Tests
 
             public void Dispose()
             {
-                Ui.Run(() =>
+                if (Ui.Run(() => BeidouTester.Global.Global.Handler != null))
                 {
-                    if (BeidouTester.Global.Global.Handler != null)
-                    {
-                        Field<Button>(Form, "btnConnect").PerformClick();
-                    }
-                    Form.Close();
-                    return 0;
-                });
+                    Click("btnConnect", page: false);
+                }
+                // Frames already handed to pool threads still reach the pages before they close.
+                Thread.Sleep(500);
+                Ui.Run(() => { Form.Close(); return 0; });
             }
         }
 
@@ -330,16 +327,6 @@ namespace Beidou.Tests
 
             public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-            public static byte[] Sentence(string body)
-            {
-                byte check = 0;
-                foreach (byte b in Encoding.ASCII.GetBytes(body))
-                {
-                    check ^= b;
-                }
-                return Encoding.ASCII.GetBytes(string.Format("${0}*{1:X2}\r\n", body, check));
-            }
-
             public void Accept()
             {
                 var accept = listener.AcceptTcpClientAsync();
@@ -364,7 +351,7 @@ namespace Beidou.Tests
 
             public void Send(string body)
             {
-                byte[] bytes = Sentence(body);
+                byte[] bytes = Wire.Bytes(Wire.Sentence("$" + body));
                 client.GetStream().Write(bytes, 0, bytes.Length);
             }
 
