@@ -274,30 +274,52 @@ namespace Beidou.Tests
         /// <summary>One UI thread with its message loop for every test.</summary>
         private static class Ui
         {
-            private static readonly Form host = Start();
+            private static readonly object gate = new object();
+            private static Form host;
+
+            /// <summary>Started on first use, outside any type initializer, since the test thread waits for it.</summary>
+            private static Form Host
+            {
+                get
+                {
+                    lock (gate)
+                    {
+                        return host ?? (host = Start());
+                    }
+                }
+            }
 
             private static Form Start()
             {
                 Form form = null;
+                Exception error = null;
                 var ready = new ManualResetEvent(false);
                 var thread = new Thread(() =>
                 {
-                    form = new Form();
-                    form.CreateControl();
-                    IntPtr handle = form.Handle;
+                    try
+                    {
+                        form = new Form();
+                        form.CreateControl();
+                        IntPtr handle = form.Handle;
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
                     ready.Set();
                     Application.Run();
                 });
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                ready.WaitOne();
+                Assert.True(ready.WaitOne(10000), "the UI thread did not start");
+                Assert.Null(error);
                 return form;
             }
 
             public static T Run<T>(Func<T> func)
             {
-                IAsyncResult result = host.BeginInvoke(func);
+                IAsyncResult result = Host.BeginInvoke(func);
                 Assert.True(result.AsyncWaitHandle.WaitOne(10000), "the UI thread is blocked");
                 return (T)host.EndInvoke(result);
             }
