@@ -201,6 +201,19 @@ namespace Sunny.UI
         public UIStyle Style { get; set; }
 
         public Font TipsFont { get; set; }
+
+        /// <summary>
+        /// 自绘：FillColor 填充，RectColor 画边框，Text 在整个客户区居中
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (SolidBrush brush = new SolidBrush(BackColor))
+                e.Graphics.FillRectangle(brush, ClientRectangle);
+            using (Pen pen = new Pen(rectColor))
+                e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
+                TextFormatFlags.SingleLine | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class UIComboBox : ComboBox
