@@ -163,13 +163,6 @@ namespace Sunny.UI
 
     public class UIButton : Button
     {
-        private Color rectColor;
-
-        public UIButton()
-        {
-            FlatStyle = FlatStyle.Flat;
-        }
-
         /// <summary>
         /// 填充色：作为背景色，文字取黑或白以便看清
         /// </summary>
@@ -188,15 +181,7 @@ namespace Sunny.UI
         /// <summary>
         /// 边框色
         /// </summary>
-        public Color RectColor
-        {
-            get { return rectColor; }
-            set
-            {
-                rectColor = value;
-                FlatAppearance.BorderColor = value;
-            }
-        }
+        public Color RectColor { get; set; }
 
         public UIStyle Style { get; set; }
 
@@ -209,7 +194,7 @@ namespace Sunny.UI
         {
             using (SolidBrush brush = new SolidBrush(BackColor))
                 e.Graphics.FillRectangle(brush, ClientRectangle);
-            using (Pen pen = new Pen(rectColor))
+            using (Pen pen = new Pen(RectColor))
                 e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
                 TextFormatFlags.SingleLine | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
