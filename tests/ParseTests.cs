@@ -6,6 +6,7 @@ using BeidouProtocol.Protocol;
 using BeidouProtocol.Protocol.Protocol0183.Parse;
 using BeidouProtocol.Protocol.Protocol21.Parse;
 using BeidouProtocol.Protocol.Protocol40.Parse;
+using BeidouProtocol.Utils;
 using BeidouSDK.Protocol.Protocol30.Parse;
 using Xunit;
 
@@ -113,6 +114,39 @@ namespace Beidou.Tests
             Assert.Equal(8, p.SatelliteNum);
             Assert.Equal(1.2, p.Hdop, 6);
             Assert.Equal(50.5, p.Height, 6);
+        }
+
+        // Receivers write hhmmss.ss, and before a fix leave the time and date empty; the fields after them
+        // are still read.
+        [Fact]
+        public void Decodes0183TimesWithTwoFractionDigitsAndNoFixSentences()
+        {
+            T Parse<T>(string body) => Assert.IsType<T>(ProtocolParse.Parse(Wire.Bytes(Wire.Sentence(body))));
+            var halfPast10 = new TimeSpan(0, 10, 30, 45, 500); // UTC 02:30:45.50 shown as UTC+8
+
+            Assert.Equal(halfPast10, Parse<GnGGA>("$GNGGA,023045.50,3015.6000,S,12030.1200,E,1,08,1.2,50.5,M,7.1,M,,").Time.TimeOfDay);
+            Assert.Equal(25.5, Parse<GnGGA>("$GNGGA,,,,,,0,00,25.5,,,,,,").Hdop, 6);
+            Assert.Equal(new DateTime(2026, 12, 14) + halfPast10, Parse<GnRMC>("$GNRMC,023045.50,A,3015.6000,N,12030.1200,E,1.50,90.0,141226,,,A").Time);
+            Assert.Equal("N", Parse<GnRMC>("$GNRMC,,V,,,,,,,,,,N").Mode);
+            var gll = Parse<GnGLL>("$GNGLL,3015.6000,N,12030.1200,E,023045.50,A,A");
+            Assert.Equal(halfPast10, gll.Time.TimeOfDay);
+            Assert.Equal("A", gll.Status);
+            Assert.Equal(new DateTime(2026, 12, 14) + halfPast10, Parse<GnZDA>("$GNZDA,023045.50,14,12,2026,00,00").Time);
+        }
+
+        // A received message whose encoding is none of 0, 1 and 2 has no content, and shows as such.
+        [Fact]
+        public void Decodes21MessageWithAnUnknownEncoding()
+        {
+            var p = Assert.IsType<BdParseTXR>(ProtocolParse.Parse(Wire.Bytes(Wire.Sentence("$BDTXR,1,0654321,3,,abc"))));
+
+            Assert.Contains("内容：()", p.ToString());
+        }
+
+        [Fact]
+        public void EmptyHexGivesEmptyText()
+        {
+            Assert.Equal("", DataConvert.Hex2ASCII(""));
         }
     }
 }

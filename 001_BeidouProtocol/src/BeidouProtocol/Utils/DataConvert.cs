@@ -73,7 +73,7 @@ namespace BeidouProtocol.Utils
             for (int i = 0; i < b.Length; i++){
                 strValue += b[i].ToString() + " ";
             }
-            string[] sArray = strValue.Trim().Split(' ');
+            string[] sArray = strValue.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             char[] cArray = new char[sArray.Length];
             for (int i = 0; i < cArray.Length; i++){
                 int value = Convert.ToInt32(sArray[i]);

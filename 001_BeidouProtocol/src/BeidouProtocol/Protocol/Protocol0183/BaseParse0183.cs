@@ -51,6 +51,7 @@ namespace BeidouProtocol.Protocol.Protocol0183
         {
             string dataStr = DataConvert.Bytes2String(datas);
             int indexOfEnd = -1;
+            Body = null;
             if (!string.IsNullOrEmpty(dataStr))
             {
                 // Only the first line is parsed; bytes after its CR LF are left to the caller,

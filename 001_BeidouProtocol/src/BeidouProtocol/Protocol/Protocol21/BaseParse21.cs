@@ -98,6 +98,7 @@ namespace BeidouProtocol.Protocol.Protocol21
         {
             String datasStr = DataConvert.Bytes2String(datas);
             int index = -1;
+            Body = null;
             if (!String.IsNullOrEmpty(datasStr))
             {
                 // Only the text up to the first CRLF is parsed. The returned index points just

@@ -84,6 +84,8 @@ namespace BeidouSDK.Protocol.Protocol30
         {
             string str = DataConvert.Bytes2String(datas);
             int index = -1;
+            // A sentence without '*' leaves Body null, even on a parser that was used before.
+            Body = null;
             if (!string.IsNullOrEmpty(str))
             {
                 index = str.IndexOf("\r\n");

@@ -91,13 +91,17 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
 
             HhmmssSSS = arr[0];
             DateTime today = DateTime.Today;
-            // Time must be exactly hhmmss.fff; any other format throws.
-            DateTime utc = DateTime.ParseExact(HhmmssSSS, "HHmmss.fff", CultureInfo.CurrentCulture);
-            // Adds 8 hours to the UTC time. Only the resulting time of day is kept and paired with
-            // today's local date, so a crossing past midnight does not change the date.
-            utc = utc.AddHours(8);
-            string utcStr = today.ToString("yyyy-MM-dd") + " " + utc.ToString("HH:mm:ss.fff");
-            Time = DateTime.ParseExact(utcStr, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
+            // The time is hhmmss with up to three fraction digits; an empty time (no fix yet)
+            // leaves Time at its default and the fields after it are still read.
+            DateTime utc;
+            if (DateTime.TryParseExact(HhmmssSSS, "HHmmss.FFF", CultureInfo.InvariantCulture, DateTimeStyles.None, out utc))
+            {
+                // Adds 8 hours to the UTC time. Only the resulting time of day is kept and paired
+                // with today's local date, so a crossing past midnight does not change the date.
+                utc = utc.AddHours(8);
+                string utcStr = today.ToString("yyyy-MM-dd") + " " + utc.ToString("HH:mm:ss.fff");
+                Time = DateTime.ParseExact(utcStr, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
+            }
             string widStr = arr[1];
             string widDir = arr[2];
             // Latitude comes before longitude in GGA. The direction letter is passed along with

@@ -101,18 +101,21 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
                 TimeStr = arr[4];
 
                 DateTime dt = DateTime.Today;
-                // ParseExact throws on an empty time or one without exactly three fraction digits.
-                // For example, "123519.00" fails.
-                DateTime cstTime = DateTime.ParseExact(TimeStr, "HHmmss.fff", System.Globalization.CultureInfo.CurrentCulture);
-                //转换东8区
-                cstTime = cstTime.AddHours(8);
+                // The time has up to three fraction digits, e.g. "123519.00"; an empty time leaves
+                // Time at its default and the status and mode are still read.
+                DateTime cstTime;
+                if (DateTime.TryParseExact(TimeStr, "HHmmss.FFF", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out cstTime))
+                {
+                    //转换东8区
+                    cstTime = cstTime.AddHours(8);
 
-                // Only the time of day is kept, and it is joined to today's local date, so
-                // crossing midnight does not move the date. For example, 170000.000 becomes 01:00
-                // today, not tomorrow.
-                string tstr = dt.ToString("yyyy-MM-dd") + " " + cstTime.ToString("HH:mm:ss.fff");
+                    // Only the time of day is kept, and it is joined to today's local date, so
+                    // crossing midnight does not move the date. For example, 170000.000 becomes
+                    // 01:00 today, not tomorrow.
+                    string tstr = dt.ToString("yyyy-MM-dd") + " " + cstTime.ToString("HH:mm:ss.fff");
 
-                Time = DateTime.ParseExact(tstr, "yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.CurrentCulture);
+                    Time = DateTime.ParseExact(tstr, "yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.CurrentCulture);
+                }
             }
 
             if (arr.Length > 5)

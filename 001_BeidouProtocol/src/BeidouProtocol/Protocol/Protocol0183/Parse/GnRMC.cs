@@ -124,11 +124,15 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             {
                 string date = arr[8] + " " + t;
                 // The full date is parsed first, so adding 8 hours rolls the date correctly. For
-                // example, 311223 170000.000 becomes 2024-01-01 01:00:00.000. The parse throws if
-                // the time lacks exactly three fraction digits.
-                Time = DateTime.ParseExact(date, "ddMMyy HHmmss.fff", System.Globalization.CultureInfo.CurrentCulture);
-                //转换东8区
-                Time = Time.AddHours(8);
+                // example, 311223 170000.000 becomes 2024-01-01 01:00:00.000. The time has up to
+                // three fraction digits; an empty date or time (no fix yet) leaves Time at its
+                // default and the fields after it are still read.
+                DateTime time;
+                if (DateTime.TryParseExact(date, "ddMMyy HHmmss.FFF", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out time))
+                {
+                    //转换东8区
+                    Time = time.AddHours(8);
+                }
             }
             if (arr.Length > 9)
             {

@@ -63,12 +63,16 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             {
                 Minute = arr[5];
             }
-            // The raw day, month and year strings are used here, not the parsed ints, so
-            // ParseExact throws unless the year has four digits and the month and day have two.
+            // The raw day, month and year strings are used here, not the parsed ints, so the year
+            // must have four digits and the month and day two. The time has up to three fraction
+            // digits; an empty field leaves Time at its default.
             string tstr = arr[3] + "-" + arr[2] + "-" + arr[1] + " " + TimeStr;
-            Time = DateTime.ParseExact(tstr, "yyyy-MM-dd HHmmss.fff", System.Globalization.CultureInfo.CurrentCulture);
-            //转换东8区
-            Time = Time.AddHours(8);
+            DateTime time;
+            if (DateTime.TryParseExact(tstr, "yyyy-MM-dd HHmmss.FFF", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+            {
+                //转换东8区
+                Time = time.AddHours(8);
+            }
         }
 
         public override string ToString()

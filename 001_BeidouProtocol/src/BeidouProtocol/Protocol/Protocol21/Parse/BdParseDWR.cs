@@ -165,15 +165,19 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             this.Type = ParseUtils.Str2Int(arr[0]);
             this.FromAddr = ParseUtils.Str2Int(arr[1]);
             String timeStr = arr[2];
-            // The frame gives only hhmmss, so the fix is placed on today's local date. The time
-            // string must have at least 6 characters or Substring throws.
+            // The frame gives only hhmmss, so the fix is placed on today's local date. A time
+            // shorter than 6 characters leaves it at midnight, and the fields after it are still
+            // read.
             Time = DateTime.Today;
-            int hour = ParseUtils.Str2Int(timeStr.Substring(0, 2));
-            int minuts = ParseUtils.Str2Int(timeStr.Substring(2, 2));
-            int second = ParseUtils.Str2Int(timeStr.Substring(4, 2));
-            Time = Time.AddHours(hour);
-            Time = Time.AddMinutes(minuts);
-            Time = Time.AddSeconds(second);
+            if (timeStr.Length >= 6)
+            {
+                int hour = ParseUtils.Str2Int(timeStr.Substring(0, 2));
+                int minuts = ParseUtils.Str2Int(timeStr.Substring(2, 2));
+                int second = ParseUtils.Str2Int(timeStr.Substring(4, 2));
+                Time = Time.AddHours(hour);
+                Time = Time.AddMinutes(minuts);
+                Time = Time.AddSeconds(second);
+            }
             // In the frame, latitude comes before longitude, and each is followed by its direction
             // letter.
             String lat = arr[3];

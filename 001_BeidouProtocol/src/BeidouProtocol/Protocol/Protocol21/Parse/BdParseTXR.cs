@@ -84,7 +84,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// <summary>
         /// 通信内容
         /// </summary>
-        public byte[] Content;
+        public byte[] Content = new byte[0];
 
         public BdParseTXR(byte[] datas)
         {
@@ -92,7 +92,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         }
 
         /// <summary>
-        /// Needs at least five fields. Content stays null when Mode is not 0, 1 or 2.
+        /// Needs at least five fields. Content stays empty when Mode is not 0, 1 or 2.
         /// </summary>
         public override void ParseBody(string[] arr)
         {
@@ -102,8 +102,6 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
 
             int i = 0;
             Type = ParseUtils.Str2Int(arr[i++]);
-            // Keeps Type in 0 to 5. For example, 7 becomes 1.
-            Type %= 6;
             FromAddr = ParseUtils.Str2Int(arr[i++]);
             Mode = ParseUtils.Str2Int(arr[i++]);
             Time = arr[i++];
@@ -125,8 +123,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         }
 
         /// <summary>
-        /// Content must be set before this runs; the Mode 0, 1 and 2 branches in ParseBody are the
-        /// only ones that set it.
+        /// Content is empty unless one of the Mode 0, 1 and 2 branches in ParseBody set it.
         /// </summary>
         public override string ToString()
         {

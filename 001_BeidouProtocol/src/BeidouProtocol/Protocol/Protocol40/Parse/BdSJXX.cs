@@ -193,7 +193,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             this.Second = datas[currentIndex++];
 
             // 设置时间
-            this.Time = DateTime.ParseExact(string.Format("{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", this.Year, this.Month, this.Day,this.Hour, this.Minute, this.Second), "yyyy-MM-dd HH:mm:ss",CultureInfo.CurrentCulture);
+            this.Time = DateTime.ParseExact(string.Format("{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", this.Year, this.Month, this.Day,this.Hour, this.Minute, this.Second), "yyyy-MM-dd HH:mm:ss",CultureInfo.InvariantCulture);
             // Timestamp holds .NET ticks, which count 100 ns units from 0001-01-01. It is not Unix
             // time.
             this.Timestamp = this.Time.Ticks;

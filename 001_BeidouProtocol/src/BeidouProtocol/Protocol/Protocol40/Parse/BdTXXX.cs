@@ -34,7 +34,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
         /// <summary>
         /// 内容
         /// </summary>
-        public byte[] Content;
+        public byte[] Content = new byte[0];
         /// <summary>
         /// 校验和
         /// </summary>

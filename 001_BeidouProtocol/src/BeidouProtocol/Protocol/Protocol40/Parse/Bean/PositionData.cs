@@ -179,9 +179,8 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
         /// </summary>
         public PositionData(byte[] bytes)
         {
-            // The 16 bytes checked here cover time, longitude and latitude but not the height
-            // bytes. Bytes 16 to 19 are read further down, so a 16 to 19 byte array throws
-            // IndexOutOfRangeException.
+            // The 16 bytes checked here cover time, longitude and latitude. The height bytes 16 to
+            // 19 are read only when present, as in DWXX; BDXSD carries the first 16 alone.
             if (bytes == null || bytes.Length < 16)
             {
                 return;
@@ -217,6 +216,10 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
             this.Latitude = (float)(this.LatD + (this.LatM / 60.0) + (curLen / 3600.0));
             this.Desc_Latitude = this.LatD + "°" + this.LatM + "′" + curLen + "″";
 
+            if (bytes.Length < 20)
+            {
+                return;
+            }
             byte eastFlag = bytes[nextLen];
             // Bit 0x40 of the first height byte marks a negative height, and the low 14 bits (&
             // 0x3FFF) hold the magnitude.
