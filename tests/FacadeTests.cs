@@ -1,7 +1,13 @@
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using BeidouProtocol.Protocol;
+using BeidouProtocol.Protocol.Protocol21.Packet;
+using BeidouProtocol.Protocol.Protocol21.Parse;
 using BeidouSDK.Protocol;
 using BeidouSDK.Protocol.Protocol0183.Packet;
+using BeidouSDK.Protocol.Protocol30.Packet;
 using Xunit;
 
 namespace Beidou.Tests
@@ -28,9 +34,13 @@ namespace Beidou.Tests
             int bits = content.Length * 8;
             byte[] body = new byte[] { flag, 0x03, 0x0D, 0x42, (byte)(bits >> 8), (byte)bits, 0x00 }.Concat(content).ToArray();
 
-            byte[] frame = BdProtocol.TxPacket(From, To, mode, text).GetBytes();
+            BasePacket packet = BdProtocol.TxPacket(From, To, mode, text);
+            byte[] frame = packet.GetBytes();
 
             Assert.Equal(Wire.Frame40("$TXSQ", From, body), frame);
+            // Building the same packet again, as for a resend, gives the same frame.
+            packet.Packet();
+            Assert.Equal(frame, packet.GetBytes());
         }
 
         // Mode 1 sends the content as hex, mode 2 as hex after "A4"; under 3.0 the mode picks encode mode+1.
@@ -56,6 +66,41 @@ namespace Beidou.Tests
             Assert.EndsWith("*03\r\n", expected);
 
             Assert.Equal(expected, Encoding.ASCII.GetString(new GnPacketPCAS03(0, 1, 2, 3, 4, 5).GetBytes()));
+            // Each rate goes in the slot of its own sentence.
+            Assert.Equal(Wire.Sentence("$BDRNX,1,2,3,4,5,6"), new GnPacketBDRNX(1, 2, 3, 4, 5, 6).GetStr());
+        }
+
+        // Position report 1 (2.1 WAA) from signed decimal degrees: the sign picks W or S, the digits are
+        // the magnitude, minutes below 10 keep their leading zero.
+        [Fact]
+        public void PositionReportFromWestAndSouthDegreesParsesBack()
+        {
+            var waa = (BdParseWAA)ProtocolParse.Parse(new BdPacketWAA(1, 123, -116.125, -39.5, 50).GetBytes());
+            Assert.Equal("11607.5", waa.Longitude);
+            Assert.Equal("W", waa.LongitudeDir);
+            Assert.Equal("3930.0", waa.Latitude);
+            Assert.Equal("S", waa.LatitudeDir);
+        }
+
+        // A machine whose culture writes a decimal comma still sends '.' inside the comma-separated fields.
+        [Fact]
+        public void FractionalHeightIsWrittenWithADecimalPointInAnyCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var epq = new BdPacketEPQ(To, BdLocReportMod.Normal, BdReportLf.Lf1_Bd3, BdReportRate.Rate1, BdReportFlag.Normal, 12.5,
+                    BdRescueMode.Cancel, 60, 0, 0, "");
+                Assert.Equal(Wire.Sentence("$CCEPQ,200002,4,2,1,2,12.5,2,60,0,0,"), epq.GetStr());
+                var waa = (BdParseWAA)ProtocolParse.Parse(new BdPacketWAA(1, 123, 116.5, 39.05, 12.5).GetBytes());
+                Assert.Equal("12.5", waa.Height);
+                Assert.StartsWith("3902.9", waa.Latitude);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

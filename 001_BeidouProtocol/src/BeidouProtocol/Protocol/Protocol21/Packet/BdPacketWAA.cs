@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace BeidouProtocol.Protocol.Protocol21.Packet
 {
@@ -86,6 +87,9 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             this.time = String.Format("{0:00}{1:00}{2:00}.00", today.Hour, today.Minute, today.Second);
 
             //经度
+            // The sign only picks the direction letter; the digits are written from the magnitude.
+            bool west = longitude < 0;
+            longitude = Math.Abs(longitude);
             int du = (int)longitude;
             longitude = longitude - du;
             longitude = longitude * 60;
@@ -93,7 +97,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             longitude = longitude - fen;
             // The text after the decimal point of the remaining fraction of a minute becomes the
             // decimal part. A whole minute has no '.', so "0" is used.
-            string[] longitudes = longitude.ToString().Split('.');
+            string[] longitudes = longitude.ToString(CultureInfo.InvariantCulture).Split('.');
             string miao = "0";
             if (longitudes.Length >=2)
             {
@@ -101,20 +105,20 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             }
             this.longitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
             this.longitudeDir = "E";
-            // This tests the remainder left after whole minutes are taken away, not the original
-            // longitude.
-            if(longitude < 0)
+            if(west)
             {
                 this.longitudeDir = "W";
             }
 
             //纬度
+            bool south = latitude < 0;
+            latitude = Math.Abs(latitude);
             du = (int)latitude;
             latitude = latitude - du;
             latitude = latitude * 60;
             fen = (int)latitude;
             latitude = latitude - fen;
-            longitudes = latitude.ToString().Split('.');
+            longitudes = latitude.ToString(CultureInfo.InvariantCulture).Split('.');
             miao = "0";
             if (longitudes.Length >= 2)
             {
@@ -122,13 +126,13 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             }
             this.latitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
             this.latitudeDir = "N";
-            if (latitude < 0)
+            if (south)
             {
                 this.latitudeDir = "S";
             }
 
             //高度
-            this.height = height.ToString();
+            this.height = height.ToString(CultureInfo.InvariantCulture);
             this.heightUnit = "M"; 
         }
         public override string GetBody()

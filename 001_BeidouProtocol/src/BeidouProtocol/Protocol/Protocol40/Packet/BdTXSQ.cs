@@ -42,23 +42,24 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
             {
                 flag = 0x44;
             }
+            byte[] data = content;
             if (2 == mode)
             {
-                // Mode 2 puts 0xA4 in front of the content. This changes the stored field, so
-                // every call to GetBody adds another prefix.
+                // Mode 2 puts 0xA4 in front of the content. The stored field is left as it is, so
+                // every call to GetBody gives the same body.
                 byte[] t = new byte[] { 0xA4 };
-                content = DataConvert.Append(t, content);
+                data = DataConvert.Append(t, content);
             }
             // The length field counts bits, so 10 content bytes become 80. It is encoded in two
             // bytes, which limits content to 8191 bytes.
-            int len = content.Length * 8;
+            int len = data.Length * 8;
             byte reqFlag = 0;
             Byte[] body = new Byte[0];
             body = DataConvert.Append(body, new byte[] { flag });
             body = DataConvert.Append(body, DataConvert.Int2Bytes(this.toAddr, 3));
             body = DataConvert.Append(body, DataConvert.Int2Bytes(len, 2));
             body = DataConvert.Append(body, new byte[] { reqFlag });
-            body = DataConvert.Append(body, this.content);
+            body = DataConvert.Append(body, data);
             return body;
         }
 

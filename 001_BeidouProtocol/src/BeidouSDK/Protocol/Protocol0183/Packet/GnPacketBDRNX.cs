@@ -18,9 +18,8 @@ namespace BeidouSDK.Protocol.Protocol0183.Packet
 
         public override string GetBody()
         {
-            // GSV is written before GLL here, so the body order differs from the constructor's
-            // parameter order.
-            return string.Format("{0},{1},{2},{3},{4},{5}", GGA,GSV,GLL,GSA,RMC,ZDA);
+            // The body follows the constructor's parameter order: GGA, GLL, GSA, GSV, RMC, ZDA.
+            return string.Format("{0},{1},{2},{3},{4},{5}", GGA,GLL,GSA,GSV,RMC,ZDA);
         }
 
         public override string GetHeader()

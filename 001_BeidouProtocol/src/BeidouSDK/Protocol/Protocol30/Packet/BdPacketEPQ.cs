@@ -1,3 +1,4 @@
+using System.Globalization;
 using BeidouSDK.Protocol.Protocol30.Parse;
 
 namespace BeidouSDK.Protocol.Protocol30.Packet
@@ -123,11 +124,11 @@ namespace BeidouSDK.Protocol.Protocol30.Packet
 
         public override string GetBody()
         {
-            // Fields are written in the order of the sentence layout. Height is formatted with the
-            // current culture, so a comma decimal separator would shift every later field.
+            // Fields are written in the order of the sentence layout. Height always takes a '.' as
+            // its decimal separator, whatever the machine's culture.
             // StateData is written as given, and StateDataLen is not checked against its length.
             return string.Format("{0},{1},{2},{3},{4}", ToAddr, (int)LocMode, (int)ReportLf, (int)ReportRate, (int)ReportFlag)
-                + string.Format(",{0},{1},{2},{3},{4},{5}", Height, (int)RescueMode, Frequency, Power, StateDataLen, StateData);
+                + string.Format(CultureInfo.InvariantCulture, ",{0},{1},{2},{3},{4},{5}", Height, (int)RescueMode, Frequency, Power, StateDataLen, StateData);
         }
 
         public override string GetHeader()
