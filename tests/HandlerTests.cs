@@ -122,6 +122,24 @@ namespace Beidou.Tests
             }
         }
 
+        // Stop and Dispose close the socket of a handler that was never started, so its port is free again.
+        [Theory]
+        [InlineData("UdpServer")]
+        [InlineData("UdpClient")]
+        public void UdpHandlerDisposedBeforeStartFreesItsPort(string kind)
+        {
+            int port = FreeUdpPort();
+            BaseHandler handler = kind == "UdpServer"
+                ? (BaseHandler)new UdpServerHandler(Lo, port)
+                : new UdpClientHandler(Lo, FreeUdpPort(), Lo, port);
+            Close(handler);
+            // Mono lets sockets share an address unless one asks for it alone.
+            using (var alone = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            {
+                alone.Bind(new IPEndPoint(Loopback, port));
+            }
+        }
+
         /// <summary>A handler under test, with a plain socket as its peer.</summary>
         sealed class Link : IDisposable
         {

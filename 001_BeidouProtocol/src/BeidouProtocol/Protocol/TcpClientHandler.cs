@@ -149,8 +149,9 @@ namespace BeidouProtocol.Protocol
 			    thread.Abort();
 		    }
 		    // Reconnects with a new TcpClient bound to the same local endpoint when the old one is
-		    // gone or disconnected.
+		    // gone or disconnected; the old one is closed first, which frees that endpoint.
 		    if (client==null||!client.Connected){
+			    client?.Close();
 			    client = new TcpClient(local);
 			    client.Connect(remote);
 		    }

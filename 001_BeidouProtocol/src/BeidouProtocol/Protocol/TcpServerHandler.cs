@@ -153,6 +153,8 @@ namespace BeidouProtocol.Protocol
         {
             while (isRun)
             {
+                // A local copy, since the listener thread may clear the field at any time.
+                TcpClient client = this.client;
                 if (client != null)
                 {
                     if (!client.Connected){

@@ -151,20 +151,20 @@ namespace BeidouProtocol.Protocol {
         }
 
         /// <summary>
-        /// Signals the loop, waits up to about one second, aborts, then closes the socket;
-        /// exceptions here are ignored.
+        /// Signals the loop, waits up to about one second, aborts, then closes the socket, also
+        /// when Start never ran; exceptions here are ignored.
         /// </summary>
         public override void Stop() {
             if (this.client != null && this.client.Client != null) {
                 try {
                     int count = 10;
                     isRun = false;
-                    while ((count > 0) && thread.ThreadState != ThreadState.Stopped) {
+                    while ((count > 0) && thread != null && thread.ThreadState != ThreadState.Stopped) {
                         count--;
                         Thread.Sleep(100);
                     }
 
-                    thread.Abort();
+                    thread?.Abort();
                     client.Close();
                 } catch (Exception) {
 

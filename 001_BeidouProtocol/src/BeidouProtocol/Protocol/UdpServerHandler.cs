@@ -177,13 +177,13 @@ namespace BeidouProtocol.Protocol
                 {
                     int count = 10;
                     isRun = false;
-                    while ((count > 0)&&thread.ThreadState != ThreadState.Stopped)
+                    while ((count > 0)&&thread != null&&thread.ThreadState != ThreadState.Stopped)
                     {
                         count--;
                         Thread.Sleep(100);
                     }
 
-                    thread.Abort();
+                    thread?.Abort();
 
                     client.Close();
                 }
