@@ -53,6 +53,24 @@ namespace Beidou.Tests
             Assert.Equal(1, view.ViewStar);
         }
 
+        // PageRNSS clears the satellite table on each disconnect; the rows it replaces are released.
+        [Fact]
+        public void StarStatusViewClearDisposesTheRowsItReplaces()
+        {
+            Ui.Run(() =>
+            {
+                using (var view = new StarStatusView())
+                {
+                    var table = Field<TableLayoutPanel>(view, "tlpTable");
+                    Control cell = table.Controls[0];
+                    view.Clear();
+                    Assert.True(cell.IsDisposed);
+                    Assert.Equal(36 * 4, table.Controls.Count);
+                }
+                return 0;
+            });
+        }
+
         [Fact]
         public void LogDialogShowsTheDaysLogEachTimeItIsOpened()
         {

@@ -200,9 +200,18 @@ namespace BeidouTester.Controls
             azimuthLabelList.Clear();
             elevationLabelList.Clear();
 
-            // The old row controls and styles are dropped before rebuilding, and CurIndex goes
-            // back to 0, so rows fill from the top again.
+            // The old row controls, with the font each cell was given, are disposed and their
+            // styles dropped before rebuilding, and CurIndex goes back to 0, so rows fill from the
+            // top again.
+            Control[] cells = new Control[tlpTable.Controls.Count];
+            tlpTable.Controls.CopyTo(cells, 0);
             tlpTable.Controls.Clear();
+            foreach (Control cell in cells)
+            {
+                Font font = cell.Font;
+                cell.Dispose();
+                font.Dispose();
+            }
             tlpTable.RowStyles.Clear();
             tlpTable.RowCount = 0;
             tlpTable.Height = 0;

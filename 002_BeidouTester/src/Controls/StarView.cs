@@ -30,6 +30,15 @@ namespace BeidouTester.Controls
             Invalidate();
         }
 
+        /// <summary>
+        /// 清空卫星
+        /// </summary>
+        public void Clear()
+        {
+            satellites.Clear();
+            Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

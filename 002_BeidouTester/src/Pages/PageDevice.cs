@@ -1082,6 +1082,13 @@ namespace BeidouTester.Pages
         /// </summary>
         private void HandleFeedback(bool isSuccess, int wait)
         {
+            // Runs on the UI thread, where the controls are read and timerSecond reads the pacing
+            // fields and flags.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => HandleFeedback(isSuccess, wait)));
+                return;
+            }
             // Feedback is counted on any success reply, even when no tracked send is waiting.
             if (isSuccess)
             {

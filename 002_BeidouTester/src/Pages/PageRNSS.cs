@@ -228,6 +228,7 @@ namespace BeidouTester.Pages
             // session.
             startListView1.Clear();
             starStatusView1.Clear();
+            starView1.Clear();
             gsvList.Clear();
         }
 
