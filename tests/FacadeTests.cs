@@ -70,18 +70,6 @@ namespace Beidou.Tests
             Assert.Equal(Wire.Sentence("$BDRNX,1,2,3,4,5,6"), new GnPacketBDRNX(1, 2, 3, 4, 5, 6).GetStr());
         }
 
-        // Position report 1 (2.1 WAA) from signed decimal degrees: the sign picks W or S, the digits are
-        // the magnitude, minutes below 10 keep their leading zero.
-        [Fact]
-        public void PositionReportFromWestAndSouthDegreesParsesBack()
-        {
-            var waa = (BdParseWAA)ProtocolParse.Parse(new BdPacketWAA(1, 123, -116.125, -39.5, 50).GetBytes());
-            Assert.Equal("11607.5", waa.Longitude);
-            Assert.Equal("W", waa.LongitudeDir);
-            Assert.Equal("3930.0", waa.Latitude);
-            Assert.Equal("S", waa.LatitudeDir);
-        }
-
         // A machine whose culture writes a decimal comma still sends '.' inside the comma-separated fields.
         [Fact]
         public void FractionalHeightIsWrittenWithADecimalPointInAnyCulture()

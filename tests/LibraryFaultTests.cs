@@ -91,12 +91,18 @@ namespace Beidou.Tests
             Assert.Equal("E", waa.LongitudeDir);
         }
 
-        // Item 8: minutes and time are zero-padded, so BdParseWAA can read the packet.
-        [Fact]
-        public void WaaFromDegreesIsPaddedAndParses()
+        // Item 8: minutes and time are zero-padded, so BdParseWAA can read the packet. West and south
+        // degrees are written as their magnitude with W and S.
+        [Theory]
+        [InlineData(116.5, 39.05, "11630.0", "E", "3902.", "N")]
+        [InlineData(-116.125, -39.5, "11607.5", "W", "3930.0", "S")]
+        public void WaaFromDegreesIsPaddedAndParses(double longitude, double latitude, string lng, string lngDir, string lat, string latDir)
         {
-            var waa = (BdParseWAA)ProtocolParse.Parse(new BdPacketWAA(1, 123, 116.5, 39.05, 50).GetBytes());
-            Assert.StartsWith("3902.", waa.Latitude);
+            var waa = (BdParseWAA)ProtocolParse.Parse(new BdPacketWAA(1, 123, longitude, latitude, 50).GetBytes());
+            Assert.StartsWith(lat, waa.Latitude);
+            Assert.Equal(latDir, waa.LatitudeDir);
+            Assert.Equal(lng, waa.Longitude);
+            Assert.Equal(lngDir, waa.LongitudeDir);
             Assert.Matches(@"^\d{6}\.00$", waa.TimeStr);
         }
 
