@@ -33,15 +33,15 @@ namespace Beidou.Tests
             var list = new GsvList();
             Assert.False(list.Add(Gsv("GPGSV,2,1,05,01,45,120,40,03,30,200,35,07,60,300,42,08,10,050,00")));
             Assert.True(list.Add(Gsv("BDGSV,1,1,01,161,50,090,41")));
-            Assert.Equal(new[] { 161 }, list.GetSateLlites().Select(s => s.PRN));
+            Assert.Equal(new[] { 161 }, list.GetSatellites().Select(s => s.PRN));
             Assert.True(list.Add(Gsv("GPGSV,2,2,05,11,75,010,38")));
-            Assert.Equal(6, list.GetSateLlites().Count);
+            Assert.Equal(6, list.GetSatellites().Count);
 
             // A cycle with a sentence missing is dropped.
             Assert.False(list.Add(Gsv("GPGSV,3,1,09,01,45,120,40")));
             Assert.False(list.Add(Gsv("GPGSV,3,3,09,02,45,120,40")));
             list.Clear();
-            Assert.Empty(list.GetSateLlites());
+            Assert.Empty(list.GetSatellites());
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace BeidouTester
             Controls.Add(bar);
             // PageRNSS hands each sentence to the UI thread with Invoke, which needs the page's
             // handle before its tab is first shown.
-            IntPtr handle = pageRNSS.Handle;
+            _ = pageRNSS.Handle;
 
             btnConnect.Click += btnConnect_Click;
             FormClosed += (s, e) => Global.Global.Handler?.Dispose();

@@ -55,7 +55,7 @@ namespace BeidouTester.Controls
         /// 各系统最近收齐的一轮卫星合在一起，即当前整个天空的卫星；
         /// 这样交替到达的 GP、BD 轮次不会让界面只剩一个系统。
         /// </summary>
-        public List<Satellite> GetSateLlites()
+        public List<Satellite> GetSatellites()
         {
             return complete.Values.SelectMany(l => l).ToList();
         }

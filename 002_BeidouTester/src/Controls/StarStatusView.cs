@@ -11,7 +11,7 @@ namespace BeidouTester.Controls
     {
 
         /// <summary>
-        /// Number of distinct PRNs seen per system since construction; see AddSatelite for the
+        /// Number of distinct PRNs seen per system since construction; see AddSatellite for the
         /// ranges.
         /// </summary>
         public int BeidouTotalCount;
@@ -218,7 +218,7 @@ namespace BeidouTester.Controls
 
             CurIndex = 0;
 
-            // 36 empty rows are prebuilt; AddSatelite appends more beyond that.
+            // 36 empty rows are prebuilt; AddSatellite appends more beyond that.
             for (int i = 0; i < 36; i++)
             {
                 AddLine();
@@ -229,11 +229,11 @@ namespace BeidouTester.Controls
 
         #region 方法
 
-        public void AddSatelites(List<Satellite> list)
+        public void AddSatellites(List<Satellite> list)
         {
             foreach (Satellite s in list)
             {
-                AddSatelite(s);
+                AddSatellite(s);
                 // Pending window messages are processed after each satellite, so the table
                 // repaints while a long list is applied.
                 Application.DoEvents();
@@ -243,7 +243,7 @@ namespace BeidouTester.Controls
 
         #region 私有方法
 
-        private void AddSatelite(Satellite s)
+        private void AddSatellite(Satellite s)
         {
             string prn = s.PRN.ToString();
 
@@ -256,7 +256,7 @@ namespace BeidouTester.Controls
                 if (prn == prnLabelList[i].TagString)
                 {
                     find = true;
-                    SetSatelite(i, s);
+                    SetSatellite(i, s);
                 }
             }
 
@@ -280,11 +280,11 @@ namespace BeidouTester.Controls
                     //线太小，加一行
                     AddLine();
                 }
-                SetSatelite(CurIndex++, s);
+                SetSatellite(CurIndex++, s);
             }
         }
 
-        private void SetSatelite(int i, Satellite s)
+        private void SetSatellite(int i, Satellite s)
         {
             // Indexes outside the current rows are ignored rather than reaching into the per-row
             // lists.

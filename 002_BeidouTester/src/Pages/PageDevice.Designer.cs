@@ -93,7 +93,7 @@ namespace BeidouTester.Pages
             label33 = new UILabel();
             tableLayoutPanel14 = new TableLayoutPanel();
             label34 = new UILabel();
-            lalIMEISerial = new UITextBox();
+            tbIMEISerial = new UITextBox();
             btnQueryIMEI = new UIButton();
             btnSetIMEI = new UIButton();
             tableLayoutPanel15 = new TableLayoutPanel();
@@ -771,7 +771,7 @@ namespace BeidouTester.Pages
             tableLayoutPanel14.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
             tableLayoutPanel14.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
             tableLayoutPanel14.Controls.Add(label34, 0, 0);
-            tableLayoutPanel14.Controls.Add(lalIMEISerial, 1, 0);
+            tableLayoutPanel14.Controls.Add(tbIMEISerial, 1, 0);
             tableLayoutPanel14.Controls.Add(btnQueryIMEI, 2, 0);
             tableLayoutPanel14.Controls.Add(btnSetIMEI, 3, 0);
             tableLayoutPanel14.Dock = DockStyle.Fill;
@@ -785,11 +785,11 @@ namespace BeidouTester.Pages
             label34.Text = "管理信息";
             label34.TextAlign = ContentAlignment.MiddleLeft;
 
-            lalIMEISerial.Dock = DockStyle.Fill;
-            lalIMEISerial.Margin = new Padding(3, 5, 3, 5);
-            lalIMEISerial.Name = "lalIMEISerial";
-            lalIMEISerial.RectColor = Color.FromArgb(34, 38, 78);
-            lalIMEISerial.Style = UIStyle.Custom;
+            tbIMEISerial.Dock = DockStyle.Fill;
+            tbIMEISerial.Margin = new Padding(3, 5, 3, 5);
+            tbIMEISerial.Name = "tbIMEISerial";
+            tbIMEISerial.RectColor = Color.FromArgb(34, 38, 78);
+            tbIMEISerial.Style = UIStyle.Custom;
 
             btnQueryIMEI.Dock = DockStyle.Fill;
             btnQueryIMEI.FillColor = Color.FromArgb(34, 38, 78);

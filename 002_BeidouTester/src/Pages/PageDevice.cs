@@ -152,7 +152,7 @@ namespace BeidouTester.Pages
         private UILabel label33;
         private TableLayoutPanel tableLayoutPanel14;
         private UILabel label34;
-        private UITextBox lalIMEISerial;
+        private UITextBox tbIMEISerial;
         private UIButton btnQueryIMEI;
         private UIButton btnSetIMEI;
         private TableLayoutPanel tableLayoutPanel15;
@@ -446,7 +446,7 @@ namespace BeidouTester.Pages
 
         private void btnSetIMEI_Click(object sender, EventArgs e)
         {
-            Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketGXM(1, lalIMEISerial.Text) : null, false, false);
+            Tx(BdProtocol.Version == BdProtocolVersion.BD2_1 ? new BdPacketGXM(1, tbIMEISerial.Text) : null, false, false);
         }
 
         /// <summary>
@@ -660,8 +660,7 @@ namespace BeidouTester.Pages
                     }
                 }
 
-                SetTextCallback d = new SetTextCallback(OutputText);
-                tbReceive.Invoke(d, new object[] { msg });
+                tbReceive.Invoke(new SetTextCallback(OutputText), msg);
             }
             else
             {
@@ -747,32 +746,31 @@ namespace BeidouTester.Pages
 
             string str = "";
 
-            if (obj is string)
+            if (obj is string text)
             {
-                str = (string)obj;
+                str = text;
             }
-            else if(obj.GetType().IsSubclassOf(typeof(BaseParse40)))
+            else if(obj is BaseParse40 parse)
             {
-                var parse = (BaseParse40)obj;
                 str = DataConvert.Bytes2Hex(parse.Origin);
                 str = str + "(" + parse.Header + ")";
             }
-            else if(obj.GetType().IsSubclassOf(typeof(BaseParse21)))
+            else if(obj is BaseParse21 parse21)
             {
-                str = ((BaseParse21)obj).Origin;
+                str = parse21.Origin;
             }
-            else if(obj.GetType().IsSubclassOf(typeof(BaseParse30)))
+            else if(obj is BaseParse30 parse30)
             {
-                str = ((BaseParse30)obj).Origin;
+                str = parse30.Origin;
             }
 
             // NMEA 0183 sentences are shown only when the RNSS box is checked; this runs after the
             // other type checks, so it only applies when the object is a BaseParse0183.
             if (ckbRNSS.Checked)
             {
-                if (obj.GetType().IsSubclassOf(typeof(BaseParse0183)))
+                if (obj is BaseParse0183 parse0183)
                 {
-                    str = ((BaseParse0183)obj).Origin;
+                    str = parse0183.Origin;
                 }
             }
 
@@ -791,28 +789,27 @@ namespace BeidouTester.Pages
 
         private void ParseMessage(object obj)
         {
-            if (obj is BdICXX)
+            if (obj is BdICXX icxx)
             {
-                var bdICXX = (BdICXX)obj;
                 // Frame 0 carries the main card's details; later frames carry sub-card addresses.
                 // The serial number is fixed at "0" because this frame type gives none.
-                if (bdICXX.Frame == 0)  //主通信卡信息
+                if (icxx.Frame == 0)  //主通信卡信息
                 {
-                    UserAddr = bdICXX.V_UserAddr;
-                    Output(lalCardNumber, bdICXX.V_UserAddr.ToString());
-                    Output(lalLevel, bdICXX.Level.ToString());
+                    UserAddr = icxx.V_UserAddr;
+                    Output(lalCardNumber, icxx.V_UserAddr.ToString());
+                    Output(lalLevel, icxx.Level.ToString());
                     Output(lalSerialNumber, "0");
-                    Output(lalEncrypt, bdICXX.EncryptFlag ? "是" : "否");
-                    Output(lalBroadcast, bdICXX.Broadcast.ToString());
-                    Output(lalSlaveNum, bdICXX.UserNum.ToString());
-                    Output(lalFrequency, bdICXX.Frequency.ToString());
-                    Output(lalCharateristic, bdICXX.UserCharacterStr);
+                    Output(lalEncrypt, icxx.EncryptFlag ? "是" : "否");
+                    Output(lalBroadcast, icxx.Broadcast.ToString());
+                    Output(lalSlaveNum, icxx.UserNum.ToString());
+                    Output(lalFrequency, icxx.Frequency.ToString());
+                    Output(lalCharateristic, icxx.UserCharacterStr);
                 }
                 else  //从通信卡信息
                 {
                     // The sub-card box is cleared only on frame 1, so frames 2 and up append to
                     // the list started by frame 1 instead of replacing it.
-                    if (bdICXX.Frame == 1)
+                    if (icxx.Frame == 1)
                     {
                         // Invoke is called here without checking InvokeRequired or whether the
                         // handle exists, unlike the Output helpers.
@@ -821,59 +818,53 @@ namespace BeidouTester.Pages
                             tbSlaveUser.Clear();
                         }));
                     }
-                    foreach (var v in bdICXX.UserAddrs)
+                    foreach (var v in icxx.UserAddrs)
                     {
                         AppendText(tbSlaveUser, string.Format("{0}\r\n", v));
                     }
                 }
             }
-            else if (obj is BdParseICI)
+            else if (obj is BdParseICI ici)
             {
-                var bdICI = (BdParseICI)obj;
-                UserAddr = bdICI.UserAddr;
-                Output(lalCardNumber, bdICI.UserAddr.ToString());
-                Output(lalLevel, bdICI.Level.ToString());
-                Output(lalSerialNumber, bdICI.SerialNo);
-                Output(lalEncrypt, bdICI.IsEncrypt ? "是" : "否");
-                Output(lalBroadcast, bdICI.BroadcastId.ToString());
-                Output(lalSlaveNum, bdICI.UserNum.ToString());
-                Output(lalFrequency, bdICI.Frequency.ToString());
-                Output(lalCharateristic, bdICI.UserCharacterStr);
+                UserAddr = ici.UserAddr;
+                Output(lalCardNumber, ici.UserAddr.ToString());
+                Output(lalLevel, ici.Level.ToString());
+                Output(lalSerialNumber, ici.SerialNo);
+                Output(lalEncrypt, ici.IsEncrypt ? "是" : "否");
+                Output(lalBroadcast, ici.BroadcastId.ToString());
+                Output(lalSlaveNum, ici.UserNum.ToString());
+                Output(lalFrequency, ici.Frequency.ToString());
+                Output(lalCharateristic, ici.UserCharacterStr);
             }
-            else if (obj is BdParseICP)
+            else if (obj is BdParseICP icp)
             {
                 // Only the fields this frame carries are updated; serial number and encryption
                 // labels keep their earlier values.
-                var bdICI = (BdParseICP)obj;
-                UserAddr = bdICI.UserAddr;
+                UserAddr = icp.UserAddr;
                 Output(lalCardNumber, UserAddr.ToString());
-                Output(lalBroadcast, bdICI.BroadcastAddr.ToString());
-                Output(lalLevel, bdICI.RDSSLevel.ToString());
-                Output(lalSlaveNum, bdICI.SlaveNumber.ToString());
-                Output(lalFrequency, bdICI.RDSSFrequency.ToString());
-                Output(lalCharateristic, bdICI.UserTypeStr);
+                Output(lalBroadcast, icp.BroadcastAddr.ToString());
+                Output(lalLevel, icp.RDSSLevel.ToString());
+                Output(lalSlaveNum, icp.SlaveNumber.ToString());
+                Output(lalFrequency, icp.RDSSFrequency.ToString());
+                Output(lalCharateristic, icp.UserTypeStr);
             }
-            else if (obj is BdGLZK)
+            else if (obj is BdGLZK glzk)
             {
-                var gLZK = (BdGLZK)obj;
-                Output(lalSignal, gLZK.Desc_Bs);
+                Output(lalSignal, glzk.Desc_Bs);
             }
-            else if (obj is BdParseBSI)
+            else if (obj is BdParseBSI bsi)
             {
-                var bSI = (BdParseBSI)obj;
-                Output(lalSignal, bSI.Desc_Bs);
+                Output(lalSignal, bsi.Desc_Bs);
             }
-            else if (obj is BdParsePWI)
+            else if (obj is BdParsePWI pwi)
             {
-                var pWI = (BdParsePWI)obj;
-                Output(lalSignal, pWI.NewBsStr);
+                Output(lalSignal, pwi.NewBsStr);
             }
-            else if (obj is BdZJXX)
+            else if (obj is BdZJXX zjxx)
             {
-                var zJXX = (BdZJXX)obj;
-                Output(lalSignal, zJXX.Desc_Bs);
+                Output(lalSignal, zjxx.Desc_Bs);
             }
-            else if (obj is BdParseFDKJ)
+            else if (obj is BdParseFDKJ fdkj)
             {
                 // The multi-card list is replaced as a whole on each FDKJ frame; entries are shown
                 // as "address(wait time)".
@@ -882,18 +873,16 @@ namespace BeidouTester.Pages
                     tbMultiCard.Clear();
                 }));
 
-                var parse = (BdParseFDKJ)obj;
                 // Indexes CardSlots up to CardNum, so CardSlots must hold at least CardNum
                 // entries.
-                for (int i = 0; i < parse.CardNum; i++)
+                for (int i = 0; i < fdkj.CardNum; i++)
                 {
-                    AppendText(tbMultiCard, string.Format("{0}({1})\r\n", parse.CardSlots[i].Addr, parse.CardSlots[i].WaitTime));
+                    AppendText(tbMultiCard, string.Format("{0}({1})\r\n", fdkj.CardSlots[i].Addr, fdkj.CardSlots[i].WaitTime));
                 }
             }
-            else if (obj is BdTXXX)
+            else if (obj is BdTXXX txxx)
             {
-                BdTXXX tXXX = (BdTXXX)obj;
-                string msg = PacketMsg(tXXX.ToString());
+                string msg = PacketMsg(txxx.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveMsg, msg);
@@ -901,179 +890,161 @@ namespace BeidouTester.Pages
                 // frames are logged but not counted.
                 statistics.RxNumber += 1;
             }
-            else if (obj is BdDWXX)
+            else if (obj is BdDWXX dwxx)
             {
-                BdDWXX dWXX = (BdDWXX)obj;
-                string msg = PacketMsg(dWXX.ToString());
+                string msg = PacketMsg(dwxx.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
             }
-            else if (obj is BdParseTXR)
+            else if (obj is BdParseTXR txr)
             {
-                BdParseTXR parse = (BdParseTXR)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(txr.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveMsg, msg);
                 statistics.RxNumber += 1;
             }
-            else if (obj is BdParseDWR)
+            else if (obj is BdParseDWR dwr)
             {
-                BdParseDWR bdParseDWR = (BdParseDWR)obj;
-                string msg = PacketMsg(bdParseDWR.ToString());
+                string msg = PacketMsg(dwr.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
             }
-            else if(obj is BdParseWAA)
+            else if(obj is BdParseWAA waa)
             {
-                BdParseWAA bdParseWAA = (BdParseWAA)obj;
-                string msg = PacketMsg(bdParseWAA.ToString());
+                string msg = PacketMsg(waa.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
             }
-            else if(obj is BdParseTCI)
+            else if(obj is BdParseTCI tci)
             {
-                BdParseTCI parse = (BdParseTCI)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(tci.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveMsg, msg);
                 statistics.RxNumber += 1;
             }
-            else if (obj is BdParseEPI)
+            else if (obj is BdParseEPI epi)
             {
-                BdParseEPI parse = (BdParseEPI)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(epi.ToString());
                 AppendText(tbReceive, msg);
 
                 LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
             }
-            else if (obj is GnGGA)
+            else if (obj is GnGGA gga)
             {
                 // NMEA sentences are always parsed, but they are shown and logged only while RNSS
                 // output is enabled.
                 if (ckbRNSS.Checked)
                 {
-                    GnGGA gga = (GnGGA)obj;
                     string msg = PacketMsg(gga.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnRMC)
+            else if (obj is GnRMC rmc)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnRMC rmc = (GnRMC)obj;
                     string msg = PacketMsg(rmc.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnGLL)
+            else if (obj is GnGLL gll)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnGLL gll = (GnGLL)obj;
                     string msg = PacketMsg(gll.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnGSA)
+            else if (obj is GnGSA gsa)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnGSA gsa = (GnGSA)obj;
                     string msg = PacketMsg(gsa.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnGSV)
+            else if (obj is GnGSV gsv)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnGSV gsv = (GnGSV)obj;
                     string msg = PacketMsg(gsv.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnTXT)
+            else if (obj is GnTXT txt)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnTXT txt = (GnTXT)obj;
                     string msg = PacketMsg(txt.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnVTG)
+            else if (obj is GnVTG vtg)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnVTG vtg = (GnVTG)obj;
                     string msg = PacketMsg(vtg.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is GnZDA)
+            else if (obj is GnZDA zda)
             {
                 if (ckbRNSS.Checked)
                 {
-                    GnZDA zda = (GnZDA)obj;
                     string msg = PacketMsg(zda.ToString());
                     AppendText(tbReceive, msg);
 
                     LogHelper.Instance.Append(LogType.ReceiveLocation, msg);
                 }
             }
-            else if (obj is BdParseGXM)
+            else if (obj is BdParseGXM gxm)
             {
-                var parse = (BdParseGXM)obj;
                 this.Invoke(new Action(() =>
                 {
-                    lalIMEISerial.Text = parse.Info;
+                    tbIMEISerial.Text = gxm.Info;
                 }));
             }
-            else if (obj is BdFKXX)
+            else if (obj is BdFKXX fkxx)
             {
-                var parse = (BdFKXX)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(fkxx.ToString());
                 AppendText(tbReceive, msg);
 
                 // Feedback frames from every protocol version go through HandleFeedback, so the
                 // counts stay the same across versions.
-                HandleFeedback(parse.Result, parse.WaitTime);
+                HandleFeedback(fkxx.Result, fkxx.WaitTime);
             }
-            else if (obj is BdParseFKI)
+            else if (obj is BdParseFKI fki)
             {
-                var parse = (BdParseFKI)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(fki.ToString());
                 AppendText(tbReceive, msg);
 
-                HandleFeedback(parse.IsSuccess, parse.WaitTime);
+                HandleFeedback(fki.IsSuccess, fki.WaitTime);
             }
-            else if (obj is BdParseFKI3)
+            else if (obj is BdParseFKI3 fki3)
             {
-                var parse = (BdParseFKI3)obj;
-                string msg = PacketMsg(parse.ToString());
+                string msg = PacketMsg(fki3.ToString());
                 AppendText(tbReceive, msg);
 
-                HandleFeedback(parse.IsSuccess, parse.WaitTime);
+                HandleFeedback(fki3.IsSuccess, fki3.WaitTime);
             }
         }
 

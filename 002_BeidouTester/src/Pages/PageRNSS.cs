@@ -81,7 +81,7 @@ namespace BeidouTester.Pages
         private GsvList gsvList = new GsvList();
 
         private StarView starView1;
-        private StarListView startListView1;
+        private StarListView starListView1;
         private StarStatusView starStatusView1;
 
         public PageRNSS()
@@ -121,10 +121,8 @@ namespace BeidouTester.Pages
 
         private void HandleDatas(object obj)
         {
-            if (obj is GnGGA)
+            if (obj is GnGGA gga)
             {
-                GnGGA gga = (GnGGA)obj;
-
                 lalLongitude.Text = ParseUtils.GetLongitudeStr(gga.Longitude);
                 lalLatitude.Text = ParseUtils.GetLatitudeStr(gga.Latitude);
                 // The unit is appended straight after the height with no separator.
@@ -139,32 +137,30 @@ namespace BeidouTester.Pages
 
 
             }
-            else if (obj is GnGLL)
+            else if (obj is GnGLL gll)
             {
-                GnGLL gll = (GnGLL)obj;
                 lalLongitude.Text = ParseUtils.GetLongitudeStr(gll.Longitude);
                 lalLatitude.Text = ParseUtils.GetLatitudeStr(gll.Latitude);
                 lalTime.Text = gll.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 lalTimeTitle.Text = gll.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 lalLocState.Text = gll.StatusStr;
             }
-            else if (obj is GnGSV)
+            else if (obj is GnGSV gsv)
             {
-                GnGSV gsv = (GnGSV)obj;
                 // The views only change when Add returns true. On false this GSV sentence changes
                 // nothing on screen.
                 if (gsvList.Add(gsv))
                 {
-                    var sats = gsvList.GetSateLlites();
+                    var sats = gsvList.GetSatellites();
 
 
 
-                    starStatusView1.AddSatelites(sats);
-                    startListView1.AddViewStar(sats);
-                    // Both counts are read back from startListView1, so AddViewStar must run
+                    starStatusView1.AddSatellites(sats);
+                    starListView1.AddViewStar(sats);
+                    // Both counts are read back from starListView1, so AddViewStar must run
                     // before these two lines.
-                    lalViewNumber.Text = startListView1.ViewStar+"";
-                    lalTotalNumber.Text = startListView1.TotalStar+"";
+                    lalViewNumber.Text = starListView1.ViewStar+"";
+                    lalTotalNumber.Text = starListView1.TotalStar+"";
                     foreach(var v in sats)
                     {
                         starView1.AddSatellite(v);
@@ -173,10 +169,8 @@ namespace BeidouTester.Pages
 
 
             }
-            else if (obj is GnRMC)
+            else if (obj is GnRMC rmc)
             {
-                GnRMC rmc = (GnRMC)obj;
-
                 lalLongitude.Text = ParseUtils.GetLongitudeStr(rmc.Longitude);
                 lalLatitude.Text = ParseUtils.GetLatitudeStr(rmc.Latitude);
                 lalSpeed.Text = rmc.Speed + "";
@@ -186,9 +180,8 @@ namespace BeidouTester.Pages
                 lalDirection.Text = rmc.Direction + "°";
 
             }
-            else if (obj is GnZDA)
+            else if (obj is GnZDA zda)
             {
-                GnZDA zda = (GnZDA)obj;
                 lalTime.Text = zda.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 lalTimeTitle.Text = zda.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
             }
@@ -226,7 +219,7 @@ namespace BeidouTester.Pages
             }
             // Cleared here so the next AddNotify starts without satellites left over from the last
             // session.
-            startListView1.Clear();
+            starListView1.Clear();
             starStatusView1.Clear();
             starView1.Clear();
             gsvList.Clear();
@@ -255,8 +248,7 @@ namespace BeidouTester.Pages
                 // include it.
                 if (str.EndsWith("\r\n"))
                     str = str.Substring(0, str.Length - 2);
-                string str2 = "[Tx] " + DataConvert.Bytes2Hex(bytes) + "(" + str + ")";
-                LogHelper.Instance.Append(LogType.Send, str2);
+                LogHelper.Instance.Append(LogType.Send, "[Tx] " + DataConvert.Bytes2Hex(bytes) + "(" + str + ")");
                 // This is shown as soon as WriteBytes returns. No reply from the receiver is
                 // awaited.
                 ShowSuccessTip("设置输出频度完成");
@@ -339,7 +331,7 @@ namespace BeidouTester.Pages
             lalTimeTitle = new UILabel();
             tableLayoutPanel8 = new TableLayoutPanel();
             uiLabel2 = new UILabel();
-            startListView1 = new StarListView();
+            starListView1 = new StarListView();
             starView1 = new StarView();
             starStatusView1 = new StarStatusView();
             tblBase.SuspendLayout();
@@ -1184,7 +1176,7 @@ namespace BeidouTester.Pages
             tableLayoutPanel11.ColumnCount = 1;
             tableLayoutPanel11.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tableLayoutPanel11.Controls.Add(lalTimeTitle, 0, 0);
-            tableLayoutPanel11.Controls.Add(startListView1, 0, 1);
+            tableLayoutPanel11.Controls.Add(starListView1, 0, 1);
             tableLayoutPanel11.Dock = DockStyle.Fill;
             tableLayoutPanel11.Location = new Point(342, 0);
             tableLayoutPanel11.Margin = new Padding(0);
@@ -1233,15 +1225,15 @@ namespace BeidouTester.Pages
             uiLabel2.Text = "卫星列表";
             uiLabel2.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // startListView1
+            // starListView1
             // 
-            startListView1.Dock = DockStyle.Fill;
-            startListView1.Font = new Font("Microsoft Sans Serif", 9F);
-            startListView1.Location = new Point(2, 32);
-            startListView1.Margin = new Padding(2);
-            startListView1.Name = "startListView1";
-            startListView1.Size = new Size(296, 300);
-            startListView1.TabIndex = 2;
+            starListView1.Dock = DockStyle.Fill;
+            starListView1.Font = new Font("Microsoft Sans Serif", 9F);
+            starListView1.Location = new Point(2, 32);
+            starListView1.Margin = new Padding(2);
+            starListView1.Name = "starListView1";
+            starListView1.Size = new Size(296, 300);
+            starListView1.TabIndex = 2;
             // 
             // starView1
             // 

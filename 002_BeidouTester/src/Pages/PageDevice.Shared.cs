@@ -1,6 +1,3 @@
-using BeidouSDK;
-using System.Windows.Forms;
-
 namespace BeidouTester.Pages
 {
     public partial class PageDevice : Sunny.UI.UIPage
