@@ -123,16 +123,16 @@ namespace BeidouTester.Controls
 
             picList.Add(pic);
 
-            var label1 = new Sunny.UI.UILabel();
-            label1.Dock = DockStyle.Fill;
-            label1.TextAlign = ContentAlignment.MiddleCenter;
-            label1.Text = "";
-            label1.Name = string.Format("viewLabel{0}", rowIndex);
-            label1.Margin= new Padding(0);
-            label1.Parent = tlp1;
-            tlp1.Controls.Add(label1, 1, 0);
+            var prnLabel = new Sunny.UI.UILabel();
+            prnLabel.Dock = DockStyle.Fill;
+            prnLabel.TextAlign = ContentAlignment.MiddleCenter;
+            prnLabel.Text = "";
+            prnLabel.Name = string.Format("viewLabel{0}", rowIndex);
+            prnLabel.Margin= new Padding(0);
+            prnLabel.Parent = tlp1;
+            tlp1.Controls.Add(prnLabel, 1, 0);
 
-            prnLabelList.Add(label1);
+            prnLabelList.Add(prnLabel);
 
 
             panel = CreatePanel(true, false, false, true, "");
@@ -164,16 +164,16 @@ namespace BeidouTester.Controls
 
             signalBarList.Add(pb);
 
-            var label2 = new Sunny.UI.UILabel();
-            label2.Dock = DockStyle.Fill;
-            label2.TextAlign = ContentAlignment.MiddleCenter;
-            label2.Text = "";
-            label2.Name = string.Format("viewLabel{0}", rowIndex);
-            label2.Margin = new Padding(0);
-            label2.Parent = tlp2;
-            tlp2.Controls.Add(label2, 1, 0);
+            var signalLabel = new Sunny.UI.UILabel();
+            signalLabel.Dock = DockStyle.Fill;
+            signalLabel.TextAlign = ContentAlignment.MiddleCenter;
+            signalLabel.Text = "";
+            signalLabel.Name = string.Format("viewLabel{0}", rowIndex);
+            signalLabel.Margin = new Padding(0);
+            signalLabel.Parent = tlp2;
+            tlp2.Controls.Add(signalLabel, 1, 0);
 
-            signalLabelList.Add(label2);
+            signalLabelList.Add(signalLabel);
 
 
             panel = CreatePanel(true, false, false, true, "");
