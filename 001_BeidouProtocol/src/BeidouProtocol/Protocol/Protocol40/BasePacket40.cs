@@ -15,7 +15,7 @@ namespace BeidouProtocol.Protocol.Protocol40
         public const int MinDataLen = 7;
 
         //包长度
-        private byte[] DataLen = new byte[2];
+        private byte[] DataLen = new byte[LenByteNum];
         //固定地址
         private byte[] UserAddr = new byte[3];
 

@@ -18,7 +18,7 @@ namespace BeidouProtocol.Protocol.Protocol40
         private int parseLen = -1;
 
         //包长度
-        private byte[] DataLen = new byte[2];
+        private byte[] DataLen = new byte[LenByteNum];
         private int v_DataLen;
 
         //用户固定地址
@@ -135,8 +135,8 @@ namespace BeidouProtocol.Protocol.Protocol40
         {
             if ((datas != null) && (datas.Length >= header.Length))
             {
-                string temp = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 0, header.Length));
-                if ((temp != null) && (temp == header))
+                string frameHeader = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 0, header.Length));
+                if ((frameHeader != null) && (frameHeader == header))
                 {
                     return true;    //是报文头
                 }

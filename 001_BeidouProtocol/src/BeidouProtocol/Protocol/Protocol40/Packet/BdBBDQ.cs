@@ -16,8 +16,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
         public override byte[] GetBody()
         {
             // This request sends only the header and the user address, with no body.
-            Byte[] body = new byte[0];
-            return body;
+            return new byte[0];
         }
 
         public override string GetHeader()

@@ -21,8 +21,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
         public override byte[] GetBody()
         {
             // The frequency travels as one raw byte.
-            Byte[] body = new Byte[] { this.frequency};
-            return body;
+            return new Byte[] { this.frequency};
         }
 
         public override string GetHeader()

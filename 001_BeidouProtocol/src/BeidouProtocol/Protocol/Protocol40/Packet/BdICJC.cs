@@ -13,8 +13,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
         public override byte[] GetBody()
         {
             // The body is the single frame byte that was passed to the constructor.
-            byte[] body = new byte[] { this.frame };
-            return body;
+            return new byte[] { this.frame };
         }
 
         public override string GetHeader()

@@ -11,8 +11,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
         public override byte[] GetBody()
         {
             // The body is always the single byte 1.
-            byte[] body = new byte[] { 1 };
-            return body;
+            return new byte[] { 1 };
         }
 
         public override string GetHeader()

@@ -22,8 +22,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
         public override byte[] GetBody()
         {
             // The frequency is encoded in two bytes.
-            Byte[] body = DataConvert.Int2Bytes(frequency, 2);
-            return body;
+            return DataConvert.Int2Bytes(frequency, 2);
         }
 
         public override string GetHeader()

@@ -47,8 +47,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
             {
                 // Mode 2 puts 0xA4 in front of the content. The stored field is left as it is, so
                 // every call to GetBody gives the same body.
-                byte[] t = new byte[] { 0xA4 };
-                data = DataConvert.Append(t, content);
+                data = DataConvert.Append(new byte[] { 0xA4 }, content);
             }
             // The length field counts bits, so 10 content bytes become 80. It is encoded in two
             // bytes, which limits content to 8191 bytes.

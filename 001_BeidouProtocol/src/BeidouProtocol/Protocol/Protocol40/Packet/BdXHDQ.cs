@@ -15,8 +15,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
 
         public override byte[] GetBody()
         {
-            Byte[] body = new Byte[0];
-            return body;
+            return new Byte[0];
         }
 
         public override string GetHeader()

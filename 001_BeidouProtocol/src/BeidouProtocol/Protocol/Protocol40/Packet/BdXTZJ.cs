@@ -21,8 +21,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
 
         public override byte[] GetBody()
         {
-            Byte[] body = DataConvert.Int2Bytes( frequency, 2 );
-            return body;
+            return DataConvert.Int2Bytes( frequency, 2 );
         }
 
         public override string GetHeader()

@@ -23,11 +23,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             set { precision = value; }
         }
 
-        private bool isEmerency;
-        public bool IsEmerency
+        private bool isEmergency;
+        public bool IsEmergency
         {
-            get { return isEmerency; }
-            set { isEmerency = value; }
+            get { return isEmergency; }
+            set { isEmergency = value; }
         }
 
         private bool isMultiVal;
@@ -44,11 +44,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             set { isHeight = value; }
         }
 
-        private PositionData postion;
-        public PositionData Postion
+        private PositionData position;
+        public PositionData Position
         {
-            get { return postion; }
-            set { postion = value; }
+            get { return position; }
+            set { position = value; }
         }
 
         public BdBDXSD(byte[] datas)
@@ -76,11 +76,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
 
             if ((type & 0x40) == 0x40)
             {
-                IsEmerency = true;      //紧急报警
+                IsEmergency = true;      //紧急报警
             }
             else
             {
-                IsEmerency = false;
+                IsEmergency = false;
             }
 
 
@@ -103,7 +103,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
                 IsHeight = false;
             }
 
-            postion = new PositionData(DataConvert.SubBytes(datas,index,16));
+            position = new PositionData(DataConvert.SubBytes(datas,index,16));
             
         }
     }

@@ -123,13 +123,13 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             index += 2;
 
             //应用数据的字节长度用2个字节表示 长度单位为字节(Byte).固定长度应用发送105字节， 查询发送20字节
-            int l = contentLen / 8;
+            int contentByteCount = contentLen / 8;
             if (contentLen % 8 != 0)
             {
-                l += 1;
+                contentByteCount += 1;
             }
-            Content = DataConvert.SubBytes(datas, index, l);
-            index += l;
+            Content = DataConvert.SubBytes(datas, index, contentByteCount);
+            index += contentByteCount;
 
             // Throws if the content fills the body with no CRC byte left.
             Crc = datas[index];

@@ -49,11 +49,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             get { return desc_Precision; }
             set { desc_Precision = value; }
         }
-        private String desc_Ergent;
-        public String Desc_Ergent
+        private String desc_Urgent;
+        public String Desc_Urgent
         {
-            get { return desc_Ergent; }
-            set { desc_Ergent = value; }
+            get { return desc_Urgent; }
+            set { desc_Urgent = value; }
         }
         private String desc_MultiValue;
         public String Desc_MultiValue
@@ -61,18 +61,18 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             get { return desc_MultiValue; }
             set { desc_MultiValue = value; }
         }
-        private String desc_HighType;
-        public String Desc_HighType
+        private String desc_HeightType;
+        public String Desc_HeightType
         {
-            get { return desc_HighType; }
-            set { desc_HighType = value; }
+            get { return desc_HeightType; }
+            set { desc_HeightType = value; }
         }
 
-        private bool isEmerency;
-        public bool IsEmerency
+        private bool isEmergency;
+        public bool IsEmergency
         {
-            get { return isEmerency; }
-            set { isEmerency = value; }
+            get { return isEmergency; }
+            set { isEmergency = value; }
         }
 
         public BdDWXX(byte[] datas)
@@ -95,8 +95,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
 
             // Everything after the address goes to PositionData, so any extra bytes are passed
             // through unchecked.
-            byte[] d = DataConvert.SubBytes(datas, index, datas.Length - index);
-            this.Position = new PositionData(d);
+            this.Position = new PositionData(DataConvert.SubBytes(datas, index, datas.Length - index));
         }
 
         /// <summary>
@@ -134,13 +133,13 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
 
             if ((msgType & 0x04) == 0x04)
             {
-                this.Desc_Ergent = "紧急定位";
-                this.IsEmerency = true;
+                this.Desc_Urgent = "紧急定位";
+                this.IsEmergency = true;
             }
             else
             {
-                this.Desc_Ergent = "普通定位";
-                this.IsEmerency = false;
+                this.Desc_Urgent = "普通定位";
+                this.IsEmergency = false;
             }
 
             if ((msgType & 0x02) == 0x02)
@@ -154,11 +153,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
 
             if ((msgType & 0x01) == 0x01)
             {
-                this.Desc_HighType = "高空";
+                this.Desc_HeightType = "高空";
             }
             else
             {
-                this.Desc_HighType = "非高空";
+                this.Desc_HeightType = "非高空";
             }
         }
 
@@ -172,11 +171,11 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             string str_position = string.Format("定位：{0}", this.Position);
             string str_key = "密钥：" + this.Desc_Key;
             string str_precision = "精度：" + this.Desc_Precision;
-            string str_ergent = "紧急定位：" + this.Desc_Ergent;
+            string str_urgent = "紧急定位：" + this.Desc_Urgent;
             string str_multival = "多值解：" + this.Desc_MultiValue;
-            string str_hightType = "高度类型：" + this.Desc_HighType;
+            string str_heightType = "高度类型：" + this.Desc_HeightType;
 
-            return "定位信息4.0：【" + str_fromAddr + ", " + str_type + ", " + str_position + ", " + str_key + ", " + str_precision + ", " + str_ergent + ", " + str_multival + ", " + str_hightType + "】";
+            return "定位信息4.0：【" + str_fromAddr + ", " + str_type + ", " + str_position + ", " + str_key + ", " + str_precision + ", " + str_urgent + ", " + str_multival + ", " + str_heightType + "】";
         }
     }
 }

@@ -160,7 +160,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
                 Level = datas[index++];
 
                 // Only a value of exactly 1 means encrypted.
-                EncryptFlag = (datas[index++] == 1) ? true : false;
+                EncryptFlag = datas[index++] == 1;
 
                 UserNum = DataConvert.Bytes2Int(DataConvert.SubBytes(datas,index,2));
                 index += 2;
@@ -169,8 +169,8 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse
             {
                 // The address count comes from the body length; leftover bytes that do not make a
                 // full 3 are ignored. e.g. an 8-byte body gives 2 addresses.
-                int s = (datas.Length - 1) / 3;
-                for (int i = 0; i < s; i++)
+                int addrCount = (datas.Length - 1) / 3;
+                for (int i = 0; i < addrCount; i++)
                 {
                     // Addresses are appended to the existing list, so parsing twice into one
                     // object would duplicate them.

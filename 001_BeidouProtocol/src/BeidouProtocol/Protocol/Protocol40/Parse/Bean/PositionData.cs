@@ -185,57 +185,57 @@ namespace BeidouProtocol.Protocol.Protocol40.Parse.Bean
             {
                 return;
             }
-            int curLen = 0;
-            int nextLen = 0;
-            this.Hour = bytes[nextLen++];
-            this.Minute = bytes[nextLen++];
-            this.Second = bytes[nextLen++];
-            this.MiniSecond = bytes[nextLen++];
+            int wholeSeconds = 0;
+            int index = 0;
+            this.Hour = bytes[index++];
+            this.Minute = bytes[index++];
+            this.Second = bytes[index++];
+            this.MiniSecond = bytes[index++];
             DateTime now = DateTime.Today;
             // The date comes from the local clock, because the frame carries only the time of day.
             // MiniSecond is not used in the timestamp.
-            DateTime t = new DateTime(now.Year, now.Month, now.Day, Hour, Minute, Second);
-            this.Timestamp = t.Ticks;
-            this.Desc_Time = t.ToString();
+            DateTime time = new DateTime(now.Year, now.Month, now.Day, Hour, Minute, Second);
+            this.Timestamp = time.Ticks;
+            this.Desc_Time = time.ToString();
             
-            this.LongD = bytes[nextLen++];
-            this.LongM = bytes[nextLen++];
-            this.LongS = bytes[nextLen++];
-            this.LongSs = bytes[nextLen++];
+            this.LongD = bytes[index++];
+            this.LongM = bytes[index++];
+            this.LongS = bytes[index++];
+            this.LongSs = bytes[index++];
             // LongSs / 10 is integer division, so the tenths only add a whole second once they
             // reach 10. For example, S=12 and Ss=7 gives 12.
-            curLen = this.LongS + this.LongSs / 10;
-            this.Longitude = (float)(this.LongD + (this.LongM / 60.0) + (curLen / 3600.0));
-            this.Desc_Longitude = this.LongD + "°" + this.LongM + "′" + curLen + "″";
+            wholeSeconds = this.LongS + this.LongSs / 10;
+            this.Longitude = (float)(this.LongD + (this.LongM / 60.0) + (wholeSeconds / 3600.0));
+            this.Desc_Longitude = this.LongD + "°" + this.LongM + "′" + wholeSeconds + "″";
 
-            this.LatD = bytes[nextLen++];
-            this.LatM = bytes[nextLen++];
-            this.LatS = bytes[nextLen++];
-            this.LatSs = bytes[nextLen++];
-            curLen = this.LatS + this.LatSs / 10;
-            this.Latitude = (float)(this.LatD + (this.LatM / 60.0) + (curLen / 3600.0));
-            this.Desc_Latitude = this.LatD + "°" + this.LatM + "′" + curLen + "″";
+            this.LatD = bytes[index++];
+            this.LatM = bytes[index++];
+            this.LatS = bytes[index++];
+            this.LatSs = bytes[index++];
+            wholeSeconds = this.LatS + this.LatSs / 10;
+            this.Latitude = (float)(this.LatD + (this.LatM / 60.0) + (wholeSeconds / 3600.0));
+            this.Desc_Latitude = this.LatD + "°" + this.LatM + "′" + wholeSeconds + "″";
 
             if (bytes.Length < 20)
             {
                 return;
             }
-            byte eastFlag = bytes[nextLen];
+            byte signFlag = bytes[index];
             // Bit 0x40 of the first height byte marks a negative height, and the low 14 bits (&
             // 0x3FFF) hold the magnitude.
-            eastFlag = (byte)((64) & eastFlag);
-            byte[] hs = DataConvert.SubBytes(bytes, nextLen, 2);
-            nextLen += 2;
-            this.Height = BeidouProtocol.Utils.DataConvert.Bytes2Int(hs) & 0x3FFF;
-            if (0 != eastFlag)
+            signFlag = (byte)(0x40 & signFlag);
+            byte[] heightBytes = DataConvert.SubBytes(bytes, index, 2);
+            index += 2;
+            this.Height = DataConvert.Bytes2Int(heightBytes) & 0x3FFF;
+            if (0 != signFlag)
             {
                 this.Height = -this.Height;
             }
             // The separate sign byte for the height anomaly counts as negative only when it equals
             // exactly 1.
-            eastFlag = bytes[nextLen++];
-            this.DtHeight = bytes[nextLen++];
-            if (1 == eastFlag)
+            signFlag = bytes[index++];
+            this.DtHeight = bytes[index++];
+            if (1 == signFlag)
             {
                 this.DtHeight = -this.DtHeight;
             }
