@@ -66,16 +66,16 @@ namespace BeidouProtocol.Protocol.Protocol0183
                     int i = dataStr.LastIndexOf("*");
                     if (i > -1)
                     {
-                        string s1 = dataStr.Substring(0, i);
-                        string s2 = dataStr.Substring(i + 1);
+                        string headerBody = dataStr.Substring(0, i);
+                        string checkStr = dataStr.Substring(i + 1);
                         Origin = dataStr;
                         // Removes whitespace from the checksum text.
-                        Check = Regex.Replace(s2, @"[\s]*", "");
+                        Check = Regex.Replace(checkStr, @"[\s]*", "");
                         // A line with no comma before "*" makes Substring throw; Parse still
                         // returns the line's length, set above.
-                        i = s1.IndexOf(",");
-                        SetHeader(s1.Substring(0, i));
-                        Body = s1.Substring(i + 1);
+                        i = headerBody.IndexOf(",");
+                        SetHeader(headerBody.Substring(0, i));
+                        Body = headerBody.Substring(i + 1);
                     }
                 }
             }

@@ -110,18 +110,18 @@ namespace BeidouProtocol.Protocol.Protocol21
                     parseLen = index += 2;
                     // The last '*' separates the checksum. Without a '*' the frame is consumed but
                     // Body stays null, and the checksum is never verified.
-                    int commaIndex = datasStr.LastIndexOf("*");
-                    if (commaIndex > -1)
+                    int starIndex = datasStr.LastIndexOf("*");
+                    if (starIndex > -1)
                     {
-                        string headerBody = datasStr.Substring(0, commaIndex);
-                        string checkStr = datasStr.Substring(commaIndex + 1);
+                        string headerBody = datasStr.Substring(0, starIndex);
+                        string checkStr = datasStr.Substring(starIndex + 1);
                         Origin = datasStr;
                         Check = Regex.Replace(checkStr, @"[\s]*", "");
                         // With no comma, IndexOf returns -1 and Substring(0, -1) throws an
                         // exception; Parse still returns the length set above.
-                        int commaIndexIndex = headerBody.IndexOf(",");
-                        SetHeader(headerBody.Substring(0, commaIndexIndex));
-                        Body = headerBody.Substring(commaIndexIndex + 1);
+                        int commaIndex = headerBody.IndexOf(",");
+                        SetHeader(headerBody.Substring(0, commaIndex));
+                        Body = headerBody.Substring(commaIndex + 1);
                     }
                 }
             }

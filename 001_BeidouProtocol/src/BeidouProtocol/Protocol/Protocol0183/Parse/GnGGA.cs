@@ -99,18 +99,18 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
                 // Adds 8 hours to the UTC time. Only the resulting time of day is kept and paired
                 // with today's local date, so a crossing past midnight does not change the date.
                 utc = utc.AddHours(8);
-                string utcStr = today.ToString("yyyy-MM-dd") + " " + utc.ToString("HH:mm:ss.fff");
-                Time = DateTime.ParseExact(utcStr, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
+                string cstStr = today.ToString("yyyy-MM-dd") + " " + utc.ToString("HH:mm:ss.fff");
+                Time = DateTime.ParseExact(cstStr, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
             }
-            string widStr = arr[1];
-            string widDir = arr[2];
+            string latStr = arr[1];
+            string latDir = arr[2];
             // Latitude comes before longitude in GGA. The direction letter is passed along with
             // each value.
-            this.Latitude = ParseUtils.GetLngLat(widStr, widDir);
+            this.Latitude = ParseUtils.GetLngLat(latStr, latDir);
 
-            string jingStr = arr[3];
-            string jingDir = arr[4];
-            this.Longitude = ParseUtils.GetLngLat(jingStr, jingDir);
+            string lngStr = arr[3];
+            string lngDir = arr[4];
+            this.Longitude = ParseUtils.GetLngLat(lngStr, lngDir);
 
             if (arr.Length > 5)
             {
@@ -160,14 +160,14 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
 
         public override string ToString()
         {
-            string S2 = "时间：" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
-            string S3 = "定位质量：" + StatusStr;
-            string S4 = string.Format("经度：{0} 纬度：{1} 高度：{2}{3}", Longitude, Latitude, Height, HeightUnit);
-            string S5 = string.Format("大地水准面起伏：{0}{1}", DtHeight, DtHeightUnit);
-            string S6 = string.Format("卫星数：{0}", SatelliteNum);
-            string S7 = string.Format("水平图形强度因子：{0}", Hdop);
-            string S8 = string.Format("差分时间：{0}s 基站编号：{1}", RtkAge, RtkId);
-            return "定位信息GGA：【" + S2 + ", " + S3 + ", " + S4 + ", " + S5 + ", " +S6 + ", " +S7 + ", "+ S8 + "】";
+            string descTime = "时间：" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            string descStatus = "定位质量：" + StatusStr;
+            string descPosition = string.Format("经度：{0} 纬度：{1} 高度：{2}{3}", Longitude, Latitude, Height, HeightUnit);
+            string descDtHeight = string.Format("大地水准面起伏：{0}{1}", DtHeight, DtHeightUnit);
+            string descSatelliteNum = string.Format("卫星数：{0}", SatelliteNum);
+            string descHdop = string.Format("水平图形强度因子：{0}", Hdop);
+            string descRtk = string.Format("差分时间：{0}s 基站编号：{1}", RtkAge, RtkId);
+            return "定位信息GGA：【" + descTime + ", " + descStatus + ", " + descPosition + ", " + descDtHeight + ", " +descSatelliteNum + ", " +descHdop + ", "+ descRtk + "】";
         }
     }
 }

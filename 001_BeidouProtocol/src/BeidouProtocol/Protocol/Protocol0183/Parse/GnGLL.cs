@@ -100,7 +100,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             {
                 TimeStr = arr[4];
 
-                DateTime dt = DateTime.Today;
+                DateTime today = DateTime.Today;
                 // The time has up to three fraction digits, e.g. "123519.00"; an empty time leaves
                 // Time at its default and the status and mode are still read.
                 DateTime cstTime;
@@ -112,7 +112,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
                     // Only the time of day is kept, and it is joined to today's local date, so
                     // crossing midnight does not move the date. For example, 170000.000 becomes
                     // 01:00 today, not tomorrow.
-                    string tstr = dt.ToString("yyyy-MM-dd") + " " + cstTime.ToString("HH:mm:ss.fff");
+                    string tstr = today.ToString("yyyy-MM-dd") + " " + cstTime.ToString("HH:mm:ss.fff");
 
                     Time = DateTime.ParseExact(tstr, "yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.CurrentCulture);
                 }
@@ -133,11 +133,10 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
         {
             string lng_lat = string.Format("经度：{0} 纬度：{1}", Longitude, Latitude);
             string time = "时间：" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
-            string statu = "状态：" + StatusStr;
+            string status = "状态：" + StatusStr;
             string mode = "模式：" + ModeStr;
 
-            string str = "定位信息GLL：【" + lng_lat + ", " + time + ", " + statu + ", " + mode + "】";
-            return str;
+            return "定位信息GLL：【" + lng_lat + ", " + time + ", " + status + ", " + mode + "】";
         }
     }
 }

@@ -175,8 +175,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             string vdop = string.Format("VDOP垂直精度因子：{0}", VDOP);
 
 
-            string str = "当前卫星信息GSA：【" + mode + ", " + kind + ", " + prn + ", " + pdop + ", " + hdop + ", " + vdop + "】";
-            return str;
+            return "当前卫星信息GSA：【" + mode + ", " + kind + ", " + prn + ", " + pdop + ", " + hdop + ", " + vdop + "】";
         }
     }
 }

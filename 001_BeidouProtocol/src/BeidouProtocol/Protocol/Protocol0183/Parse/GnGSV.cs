@@ -79,8 +79,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             string viewnum = string.Format("可视卫星总数：{0}", VisibleNum);
             string sates = "可视卫星：" + SatellitesStr;
 
-            string str = "可视卫星信息GSV：【" + fnum + ", " + fidx + ", " + viewnum + ", " + sates + "】";
-            return str;
+            return "可视卫星信息GSV：【" + fnum + ", " + fidx + ", " + viewnum + ", " + sates + "】";
         }
     }
 }

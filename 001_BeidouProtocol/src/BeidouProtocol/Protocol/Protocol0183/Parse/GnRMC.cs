@@ -92,7 +92,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             }
             // The time is kept here but used only when the date field at index 8 is present.
             // Without it, Time keeps its default value.
-            string t = arr[0];
+            string timeStr = arr[0];
             if (arr[1] == "A")
             {
                 IsValid = true;
@@ -122,7 +122,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             }
             if (arr.Length > 8)
             {
-                string date = arr[8] + " " + t;
+                string date = arr[8] + " " + timeStr;
                 // The full date is parsed first, so adding 8 hours rolls the date correctly. For
                 // example, 311223 170000.000 becomes 2024-01-01 01:00:00.000. The time has up to
                 // three fraction digits; an empty date or time (no fix yet) leaves Time at its
@@ -185,12 +185,11 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             string lng_lat = string.Format("经度：{0} 纬度：{1}", Longitude, Latitude);
             string speed = string.Format("速度：{0}", Speed);
             string mode = "模式指示：" + ModeStr;
-            string cql = string.Format("地面航向：{0}", Direction);
+            string descDirection = string.Format("地面航向：{0}", Direction);
             string mag = string.Format("磁偏角：{0} 磁偏角方向：{1}", Declination, DeclinationDir);
 
 
-            string str = "定位信息RMC：【" + time + ", " + valid + ", " + lng_lat + ", " + speed + ", " + mode + ", " + cql + ", " + mag + "】";
-            return str;
+            return "定位信息RMC：【" + time + ", " + valid + ", " + lng_lat + ", " + speed + ", " + mode + ", " + descDirection + ", " + mag + "】";
         }
     }
 }

@@ -80,8 +80,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             string txtype = "文本类型：" + TxtTypeStr;
             string msg = "内容：" + Msg;
 
-            string str = "文本信息TXT：【" + sumnum + ", " + index + ", " + txtype + ", " + msg + "】";
-            return str;
+            return "文本信息TXT：【" + sumnum + ", " + index + ", " + txtype + ", " + msg + "】";
         }
     }
 }

@@ -29,8 +29,8 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
         /// 速度单位
         /// knots对地速度(Knots节),N=knots
         /// </summary>
-        public string KnotsUint;
-        public string KnotsUintStr;
+        public string KnotsUnit;
+        public string KnotsUnitStr;
         /// <summary>
         /// 速度（单位km/h）
         /// </summary>
@@ -39,8 +39,8 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
         /// 速度单位
         /// Kilometers Per Hour对地速度(公里/小时),K=km per hour
         /// </summary>
-        public string KmhUint;
-        public string KmhUintStr;
+        public string KmhUnit;
+        public string KmhUnitStr;
         /// <summary>
         /// 模式指示(A自主定位,D差分定位,E估算,N数据无效)
         /// </summary>
@@ -67,20 +67,20 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
             double.TryParse(arr[2], out MagneticAngle);
             MagneticReference = arr[3];
             double.TryParse(arr[4], out SpeedKnots);
-            KnotsUint = arr[5];
+            KnotsUnit = arr[5];
             // These are fixed labels set whenever the field is present. The received unit letter
-            // in KnotsUint is not checked.
-            KnotsUintStr = "Knots";
+            // in KnotsUnit is not checked.
+            KnotsUnitStr = "Knots";
             if (arr.Length > 6)
             {
                 double.TryParse(arr[6], out SpeedKmh);
             }
             if (arr.Length > 7)
             {
-                KmhUint = arr[7];
+                KmhUnit = arr[7];
                 // The km/h label is set only when the unit field exists, so ToString shows no unit
                 // for a sentence that stops earlier.
-                KmhUintStr = "Km/h";
+                KmhUnitStr = "Km/h";
             }
             if (arr.Length > 8)
             {
@@ -118,12 +118,11 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
 
             string northa = string.Format("正北角度：{0}", NorthAngle);
             string magna = string.Format("磁北角度：{0}", MagneticAngle);
-            string speed = string.Format("地面速度：{0}{1} {2}{3}", SpeedKnots, KnotsUintStr, SpeedKmh, KmhUintStr);
+            string speed = string.Format("地面速度：{0}{1} {2}{3}", SpeedKnots, KnotsUnitStr, SpeedKmh, KmhUnitStr);
             string mode = "模式：" + ModeStr;
 
 
-            string str = "对地速度VTG：【" + northa + ", " + magna + ", " + speed + ", " + mode + "】";
-            return str;
+            return "对地速度VTG：【" + northa + ", " + magna + ", " + speed + ", " + mode + "】";
         }
     }
 }

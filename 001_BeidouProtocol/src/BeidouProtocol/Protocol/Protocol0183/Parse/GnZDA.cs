@@ -77,8 +77,7 @@ namespace BeidouProtocol.Protocol.Protocol0183.Parse
 
         public override string ToString()
         {
-            string time = "时间信息ZDA：【" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff") + "】";
-            return time;
+            return "时间信息ZDA：【" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff") + "】";
         }
     }
 }

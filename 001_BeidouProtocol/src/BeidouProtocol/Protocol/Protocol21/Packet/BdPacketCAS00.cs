@@ -10,7 +10,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         public BdPacketCAS00() { }
 
         /// <summary>
-        /// A null body makes BasePacket0183 write the header with no comma before the checksum.
+        /// A null body makes BasePacket21 write the header with no comma before the checksum.
         /// </summary>
         public override string GetBody()
         {

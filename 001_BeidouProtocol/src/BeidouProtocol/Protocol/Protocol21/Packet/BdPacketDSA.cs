@@ -83,12 +83,12 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         public override string GetBody()
         {
             // Height flag: "A" when isPos is true, otherwise "V".
-            string S6 = "V";
+            string heightFlag = "V";
             if (isPos)
             {
-                S6 = "A";
+                heightFlag = "A";
             }
-            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7}",userAddr,type,S6,latitude,longitude,frequency,singleZero,appendZero);
+            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7}",userAddr,type,heightFlag,latitude,longitude,frequency,singleZero,appendZero);
         }
 
         public override string GetHeader()

@@ -9,16 +9,16 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// <summary>
         /// 报警类型
         /// </summary>
-        bool isEmerency;
+        bool isEmergency;
         /// <summary>
         /// 发送频度
         /// </summary>
         int frequency;
 
-        public BdPacketDWA(int userAddr, bool isEmerency, int frequency)
+        public BdPacketDWA(int userAddr, bool isEmergency, int frequency)
         {
             this.userAddr = userAddr;
-            this.isEmerency = isEmerency;
+            this.isEmergency = isEmergency;
             this.frequency = frequency;
         }
 
@@ -28,12 +28,12 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// </summary>
         public override string GetBody()
         {
-            string S2 = "V";
-            if (isEmerency)
+            string alarmFlag = "V";
+            if (isEmergency)
             {
-                S2 = "A";
+                alarmFlag = "A";
             }
-            return string.Format("{0},{1},1,L,,0,,,{2}", userAddr, S2, frequency);
+            return string.Format("{0},{1},1,L,,0,,,{2}", userAddr, alarmFlag, frequency);
         }
 
         public override string GetHeader()

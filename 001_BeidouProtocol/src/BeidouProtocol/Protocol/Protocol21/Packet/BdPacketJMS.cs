@@ -9,11 +9,11 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// <summary>
         /// 加密状态
         /// </summary>
-        bool isJM;
+        bool isEncrypted;
 
-        public BdPacketJMS(bool isJM)
+        public BdPacketJMS(bool isEncrypted)
         {
-            this.isJM = isJM;
+            this.isEncrypted = isEncrypted;
         }
 
         /// <summary>
@@ -21,12 +21,12 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// </summary>
         public override string GetBody()
         {
-            string S2 = "N";
-            if (isJM)
+            string encryptFlag = "N";
+            if (isEncrypted)
             {
-                S2 = "E";
+                encryptFlag = "E";
             }
-            return S2;
+            return encryptFlag;
         }
 
         public override string GetHeader()

@@ -27,12 +27,12 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// </summary>
         public override string GetBody()
         {
-            string S2 = zeroVal.ToString();
+            string zeroValText = zeroVal.ToString();
             if (1 == mode)
             {
-                S2 = "";
+                zeroValText = "";
             }
-            return string.Format("{0},{1}", mode, S2);
+            return string.Format("{0},{1}", mode, zeroValText);
         }
 
         public override string GetHeader()

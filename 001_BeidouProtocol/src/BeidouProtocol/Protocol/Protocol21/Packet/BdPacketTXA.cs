@@ -41,22 +41,22 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
         /// </summary>
         public override string GetBody()
         {
-            String S5 = "";
+            String content = "";
             if (mode == 0)
             {
-                S5 = BeidouProtocol.Utils.DataConvert.Bytes2String(datas);
+                content = BeidouProtocol.Utils.DataConvert.Bytes2String(datas);
             }
             else if (1 == mode)
             {
-                S5 = BeidouProtocol.Utils.DataConvert.Bytes2Hex(datas);
+                content = BeidouProtocol.Utils.DataConvert.Bytes2Hex(datas);
             }
             else if (2 == mode)
             {
                 // BdParseTXR drops this lead byte when showing mode 2 content as text.
-                S5 = "A4" + BeidouProtocol.Utils.DataConvert.Bytes2Hex(datas);
+                content = "A4" + BeidouProtocol.Utils.DataConvert.Bytes2Hex(datas);
             }
 
-            return string.Format("{0},{1},{2},{3}", toAddr, type, mode, S5);
+            return string.Format("{0},{1},{2},{3}", toAddr, type, mode, content);
         }
 
         public override string GetHeader()

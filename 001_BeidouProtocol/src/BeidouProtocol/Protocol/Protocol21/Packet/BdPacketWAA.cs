@@ -97,13 +97,13 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             longitude = longitude - fen;
             // The text after the decimal point of the remaining fraction of a minute becomes the
             // decimal part. A whole minute has no '.', so "0" is used.
-            string[] longitudes = longitude.ToString(CultureInfo.InvariantCulture).Split('.');
-            string miao = "0";
-            if (longitudes.Length >=2)
+            string[] minuteParts = longitude.ToString(CultureInfo.InvariantCulture).Split('.');
+            string minuteFraction = "0";
+            if (minuteParts.Length >=2)
             {
-                miao = longitudes[1];
+                minuteFraction = minuteParts[1];
             }
-            this.longitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
+            this.longitude = String.Format("{0}{1:00}.{2}", du, fen, minuteFraction);
             this.longitudeDir = "E";
             if(west)
             {
@@ -118,13 +118,13 @@ namespace BeidouProtocol.Protocol.Protocol21.Packet
             latitude = latitude * 60;
             fen = (int)latitude;
             latitude = latitude - fen;
-            longitudes = latitude.ToString(CultureInfo.InvariantCulture).Split('.');
-            miao = "0";
-            if (longitudes.Length >= 2)
+            minuteParts = latitude.ToString(CultureInfo.InvariantCulture).Split('.');
+            minuteFraction = "0";
+            if (minuteParts.Length >= 2)
             {
-                miao = longitudes[1];
+                minuteFraction = minuteParts[1];
             }
-            this.latitude = String.Format("{0}{1:00}.{2}", du, fen, miao);
+            this.latitude = String.Format("{0}{1:00}.{2}", du, fen, minuteFraction);
             this.latitudeDir = "N";
             if (south)
             {

@@ -56,7 +56,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// <summary>
         /// 是否紧急定位
         /// </summary>
-        public bool IsEmerency;
+        public bool IsEmergency;
         /// <summary>
         /// 是否多值解
         /// </summary>
@@ -109,11 +109,11 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// <summary>
         /// 是否紧急定位描述
         /// </summary>
-        public string EmerencyStr
+        public string EmergencyStr
         {
             get
             {
-                if (IsEmerency)
+                if (IsEmergency)
                 {
                     return "紧急定位";
                 }
@@ -172,10 +172,10 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             if (timeStr.Length >= 6)
             {
                 int hour = ParseUtils.Str2Int(timeStr.Substring(0, 2));
-                int minuts = ParseUtils.Str2Int(timeStr.Substring(2, 2));
+                int minute = ParseUtils.Str2Int(timeStr.Substring(2, 2));
                 int second = ParseUtils.Str2Int(timeStr.Substring(4, 2));
                 Time = Time.AddHours(hour);
-                Time = Time.AddMinutes(minuts);
+                Time = Time.AddMinutes(minute);
                 Time = Time.AddSeconds(second);
             }
             // In the frame, latitude comes before longitude, and each is followed by its direction
@@ -204,7 +204,7 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             // Any other value leaves them false.
             if (arr.Length > 12 && arr[12] == "A")
             {
-                this.IsEmerency = true;
+                this.IsEmergency = true;
             }
             if (arr.Length > 13 && arr[13] == "A")
             {
@@ -225,13 +225,13 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
             String descFrom = String.Format("定位地址：{0}", FromAddr);
             String descType = "类别：" + TypeStr;
             String descTime = "时间：" + Time.ToString("HH:mm:ss");
-            String desc1 = String.Format("经度：{0} 纬度：{1} 高度：{2}{3}", Longitude, Latitude, Height, HeightUnit);
+            String descPosition = String.Format("经度：{0} 纬度：{1} 高度：{2}{3}", Longitude, Latitude, Height, HeightUnit);
             String descDiff = String.Format("高度异常值：{0}", DtHeight);
             String descPrecision = "精度指示：" + PrecisionStr;
-            String descEmerency = "是否紧急定位：" + EmerencyStr;
+            String descEmergency = "是否紧急定位：" + EmergencyStr;
             String descMultiVal = "是否多值解：" + MultiValStr;
             String descHeight = "是否在高空：" + HeightStr;
-            return "定位信息2.1：【" + descFrom + ", " + descType + ", " + descTime + ", " + desc1 + ", " + descDiff + ", " + descPrecision + ", " + descEmerency + ", " + descMultiVal + ", " + descHeight + "】";
+            return "定位信息2.1：【" + descFrom + ", " + descType + ", " + descTime + ", " + descPosition + ", " + descDiff + ", " + descPrecision + ", " + descEmergency + ", " + descMultiVal + ", " + descHeight + "】";
         }
     }
 }

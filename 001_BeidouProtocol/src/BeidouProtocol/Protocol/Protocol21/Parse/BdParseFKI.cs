@@ -82,13 +82,13 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// </summary>
         public override string ToString()
         {
-            string S2 = "指令：" + Command;
-            string e = IsSuccess ? "成功" : "失败";
-            string S4 = "执行结果：" + e;
-            string S5 = "频度限制：" + string.Format("{0}", IsFrequency);
-            string S6 = "限制类型：" + LimitTypeStr;
-            string S7 = "等待时间：" + string.Format("{0}", WaitTime);
-           return "反馈信息2.1：【" + S2 + ", " + S4 + ", " + S5 + ", "  + S6 + ", "+ S7+"】";
+            string descCommand = "指令：" + Command;
+            string result = IsSuccess ? "成功" : "失败";
+            string descResult = "执行结果：" + result;
+            string descFrequency = "频度限制：" + string.Format("{0}", IsFrequency);
+            string descLimitType = "限制类型：" + LimitTypeStr;
+            string descWaitTime = "等待时间：" + string.Format("{0}", WaitTime);
+           return "反馈信息2.1：【" + descCommand + ", " + descResult + ", " + descFrequency + ", "  + descLimitType + ", "+ descWaitTime+"】";
         }
     }
 }

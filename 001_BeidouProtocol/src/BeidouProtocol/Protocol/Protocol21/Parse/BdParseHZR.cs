@@ -68,10 +68,10 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
 
         public override string ToString()
         {
-            string S2 = string.Format("发信地址：{0}", UserAddr);
-            string S3 = string.Format("回执数：{0}", Count);
-            string S4 = "回执收发时间："+ReceiptsStr;
-           return "回执信息2.1：【" + S2 +", " + S3 +", " + S4 + "】";
+            string descAddr = string.Format("发信地址：{0}", UserAddr);
+            string descCount = string.Format("回执数：{0}", Count);
+            string descReceipts = "回执收发时间："+ReceiptsStr;
+           return "回执信息2.1：【" + descAddr +", " + descCount +", " + descReceipts + "】";
         }
     }
 }

@@ -127,12 +127,12 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// </summary>
         public override string ToString()
         {
-            string S2 = string.Format("发送地址：{0}", FromAddr);
-            string S3 = "类别：" + TypeStr;
-            string S4 = "编码：" + ModeStr;
+            string descAddr = string.Format("发送地址：{0}", FromAddr);
+            string descType = "类别：" + TypeStr;
+            string descMode = "编码：" + ModeStr;
             string timeStr = "无";
             if(!string.IsNullOrEmpty(Time)) { timeStr = Time; }
-            string S5 = "时间：" + timeStr;
+            string descTime = "时间：" + timeStr;
             byte[] subBytes;
             // For mixed encoding the first content byte is left out of the text rendering.
             // BdPacketTXA writes an extra "A4" lead byte for mode 2. The hex rendering still shows
@@ -147,8 +147,8 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
                 subBytes = new byte[Content.Length];
                 Array.Copy(Content, subBytes, Content.Length);
             }
-            string S6 = "内容：" + DataConvert.Bytes2Hex(Content) + "(" + DataConvert.Bytes2String(subBytes) + ")";
-            return "通信信息2.1：【" + S2 + ", " + S3 + ", " + S4 + ", " + S5 + ", " + S6 + "】";
+            string descContent = "内容：" + DataConvert.Bytes2Hex(Content) + "(" + DataConvert.Bytes2String(subBytes) + ")";
+            return "通信信息2.1：【" + descAddr + ", " + descType + ", " + descMode + ", " + descTime + ", " + descContent + "】";
         }
     }
 }

@@ -111,14 +111,14 @@ namespace BeidouProtocol.Protocol.Protocol21.Parse
         /// </summary>
         public override string ToString()
         {
-            string S2 = "信息类型：" + TypeStr;
-            string S3 = string.Format("报告频度：{0}", Frequency);
-            string S4 = string.Format("用户地址：{0}", FromAddr);
-            string S5 = "位置报告时间：" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
-            string S6 = "经度：" + Longitude;
-            string S7 = "纬度：" + Latitude;
-            string S8 = "高度：" + Height + HeightUnit;
-            return "位置报告2.1：【" + S2 + ", " + S3 + ", " + S4 + ", " + S5 + ", " + S6 + ", " + S7 + ", " + S8 + "】";
+            string descType = "信息类型：" + TypeStr;
+            string descFrequency = string.Format("报告频度：{0}", Frequency);
+            string descAddr = string.Format("用户地址：{0}", FromAddr);
+            string descTime = "位置报告时间：" + Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            string descLongitude = "经度：" + Longitude;
+            string descLatitude = "纬度：" + Latitude;
+            string descHeight = "高度：" + Height + HeightUnit;
+            return "位置报告2.1：【" + descType + ", " + descFrequency + ", " + descAddr + ", " + descTime + ", " + descLongitude + ", " + descLatitude + ", " + descHeight + "】";
         }
     }
 }
