@@ -191,7 +191,7 @@ namespace BeidouProtocol.Protocol
                 var notify = RxNotify;
                 if (notify!=null)
                 {
-                    notify((BaseParse)parser);
+                    notify(parser);
                 }
             },obj);
         }

@@ -107,7 +107,7 @@ namespace BeidouProtocol.Protocol
 	            var notify = RxNotify;
                 if (notify != null)
                 {
-                    notify((BaseParse)parser);
+                    notify(parser);
                 }
             }, obj);
         }

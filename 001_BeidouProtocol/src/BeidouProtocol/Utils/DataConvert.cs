@@ -169,10 +169,10 @@ namespace BeidouProtocol.Utils
         /// <summary>
         /// int to string
         /// </summary>
-        /// <param name="str"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
-        public static string Int2String(int str){
-            return Convert.ToString(str);
+        public static string Int2String(int value){
+            return Convert.ToString(value);
         }
 
         /// <summary>
@@ -195,9 +195,8 @@ namespace BeidouProtocol.Utils
         /// <param name="input"></param>
         /// <returns></returns>
         public static string String2Hex(string input){
-            char[] array = input.ToCharArray();
             StringBuilder sb = new StringBuilder(input.Length * 3);
-            foreach (char c in array)
+            foreach (char c in input)
             {
                 //字符转int，得到ascll码，然后再16进制表示
                 int v = Convert.ToInt32(c);

@@ -50,16 +50,16 @@ namespace BeidouProtocol.Protocol.Utils
         {
             if ((val == null) || (dir == null)) return 0;
 
-            int d = 1;
+            int sign = 1;
             if (((dir == "S") || (dir == "W")))
             {
-                d = -1;
+                sign = -1;
             }
 
             double d_val = Str2Double(val);
             int val_d = (int)(d_val / 100);
             double val_f = d_val - (val_d * 100);
-            return (val_d + (val_f / 60)) * d;
+            return (val_d + (val_f / 60)) * sign;
         }
      
         /// <summary>

@@ -46,8 +46,8 @@ namespace BeidouSDK.Protocol.Protocol30
             byte[] datas = DataConvert.String2Bytes(origin.ToString());
             // The checksum starts at byte 1, so the leading '$' is left out, and it covers
             // everything up to the '*'.
-            byte cs = DataConvert.GetChecksum(datas, 1, datas.Length);
-            Check = DataConvert.Byte2Hex(cs);
+            byte checksum = DataConvert.GetChecksum(datas, 1, datas.Length);
+            Check = DataConvert.Byte2Hex(checksum);
             // The checksum is written in upper-case hex and placed before the CR LF terminator.
             origin.Append("*").Append(Check.ToUpper()).Append(footer);
             return origin.ToString();

@@ -96,22 +96,22 @@ namespace BeidouSDK.Protocol.Protocol30
                     // "$X,1*00\r\n" gives 9.
                     parseLen = index += 2;
 
-                    string body, check;
+                    string headerBody, checkStr;
                     // The last '*' is used, so a '*' inside the body stays in the body.
                     int position = str.LastIndexOf("*");
                     if (position > -1)
                     {
-                        body = str.Substring(0, position);
-                        check = str.Substring(position + 1);
+                        headerBody = str.Substring(0, position);
+                        checkStr = str.Substring(position + 1);
                         Origin = str;
                         // Every whitespace character is removed from the checksum text. The
                         // checksum is stored but never verified here.
-                        Check = Regex.Replace(check, @"[\s]*", "");
-                        int addrPos = body.IndexOf(",");
-                        // If the body has no comma, IndexOf returns -1 and Substring throws; Parse
+                        Check = Regex.Replace(checkStr, @"[\s]*", "");
+                        int commaIndex = headerBody.IndexOf(",");
+                        // If headerBody has no comma, IndexOf returns -1 and Substring throws; Parse
                         // catches that and returns the length set above.
-                        SetHeader(body.Substring(0, addrPos));
-                        Body = body.Substring(addrPos + 1);
+                        SetHeader(headerBody.Substring(0, commaIndex));
+                        Body = headerBody.Substring(commaIndex + 1);
                     }
                 }
             }
@@ -130,9 +130,9 @@ namespace BeidouSDK.Protocol.Protocol30
             // id is ignored; "$BDICP" matches "$CCICP".
             if (datas != null && datas.Length >= 6)
             {
-                byte[] h = DataConvert.SubBytes(datas, 3, 3);
-                string sb = DataConvert.Bytes2String(h);
-                if (sb != null && header != null && header.Length >= 6 && sb == header.Substring(3))
+                byte[] headBytes = DataConvert.SubBytes(datas, 3, 3);
+                string head = DataConvert.Bytes2String(headBytes);
+                if (head != null && header != null && header.Length >= 6 && head == header.Substring(3))
                 {
                     return true;
                 }

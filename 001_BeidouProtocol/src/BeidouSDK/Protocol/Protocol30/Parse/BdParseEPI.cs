@@ -160,16 +160,16 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
         {
             // Needs at least 20 fields; otherwise nothing is set.
             if (arr == null || arr.Length < 20) return;
-            int index = 0;
+            int code = 0;
             int.TryParse(arr[0], out FromAddr);
             int.TryParse(arr[1], out ToAddr);
             int.TryParse(arr[2], out RxRF);
-            int.TryParse(arr[3], out index);
+            int.TryParse(arr[3], out code);
             // The number is cast to the enum unchecked, so an unknown code gives an enum value
             // with no name and an empty description.
-            ReportFlag = (BdReportFlag)index;
-            int.TryParse(arr[4], out index);
-            LocMode = (BdRxLocMode)index;
+            ReportFlag = (BdReportFlag)code;
+            int.TryParse(arr[4], out code);
+            LocMode = (BdRxLocMode)code;
 
             // Expects the form hhmmss.ff. Substring(7, 2) reads the two digits after the point and
             // scales them by 10 to get milliseconds: "204917.503" gives 20:49:17.500. A shorter
@@ -199,8 +199,8 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             Precision = ParseUtils.Str2Int(arr[14]);
             int.TryParse(arr[15], out MultiVal);
             int.TryParse(arr[16], out SOSOperation);
-            int.TryParse(arr[17], out index);
-            SOSCenter = (BdSosCenterType)index;
+            int.TryParse(arr[17], out code);
+            SOSCenter = (BdSosCenterType)code;
             int.TryParse(arr[18], out StateDataLen);
             StateData = arr[19];
         }

@@ -124,8 +124,7 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
         {
             string timeStr = "时间：" + Time.ToString("HH:mm:ss");
             string typeStr = "入站发射类型：" + StationType;
-            string str = IsSuccess ? "成功" : "失败";
-            string successStr = "发射结果：" + str;
+            string successStr = "发射结果：" + (IsSuccess ? "成功" : "失败");
             string reasonStr = "失败原因：" + ReasonStr;
             string waitStr = string.Format("剩余时间：{0}", WaitTime);
 

@@ -52,26 +52,26 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             {
                 // There are ten slots for the old-scheme beams, numbered 1 to 10. Beams outside
                 // that range are dropped, and missing ones show as 0.
-                int[] arr = new int[10];
-                for (int i = 0; i < arr.Length; i++)
+                int[] snrs = new int[10];
+                for (int i = 0; i < snrs.Length; i++)
                 {
-                    arr[i] = 0;
+                    snrs[i] = 0;
                 }
                 for (int i = 0; i < OldBsInfos.Count; i++)
                 {
-                    if (OldBsInfos[i].Index > 0 && OldBsInfos[i].Index <= arr.Length)
+                    if (OldBsInfos[i].Index > 0 && OldBsInfos[i].Index <= snrs.Length)
                     {
-                        arr[OldBsInfos[i].Index - 1] = OldBsInfos[i].SNR;
+                        snrs[OldBsInfos[i].Index - 1] = OldBsInfos[i].SNR;
                     }
                 }
                 //组装字符串
                 string str = "";
-                for (int i = 0; i < arr.Length; i++)
+                for (int i = 0; i < snrs.Length; i++)
                 {
                     // The result is hyphen-joined, for example "0-35-0-...", with one value per
                     // slot.
-                    if (i == 0) str = arr[i].ToString();
-                    else str += "-" + arr[i];
+                    if (i == 0) str = snrs[i].ToString();
+                    else str += "-" + snrs[i];
                 }
                 return str;
             }
@@ -86,24 +86,24 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             {
                 // There are 21 slots for the new-scheme beams. Index 0 or values above 21 are
                 // ignored.
-                int[] arr = new int[21];
-                for (int i = 0; i < arr.Length; i++)
+                int[] snrs = new int[21];
+                for (int i = 0; i < snrs.Length; i++)
                 {
-                    arr[i] = 0;
+                    snrs[i] = 0;
                 }
                 for (int i = 0; i < NewBsInfos.Count; i++)
                 {
-                    if (NewBsInfos[i].Index > 0 && NewBsInfos[i].Index <= arr.Length)
+                    if (NewBsInfos[i].Index > 0 && NewBsInfos[i].Index <= snrs.Length)
                     {
-                        arr[NewBsInfos[i].Index - 1] = NewBsInfos[i].SNR;
+                        snrs[NewBsInfos[i].Index - 1] = NewBsInfos[i].SNR;
                     }
                 }
                 //组装字符串
                 string str = "";
-                for (int i = 0; i < arr.Length; i++)
+                for (int i = 0; i < snrs.Length; i++)
                 {
-                    if (i == 0) str = arr[i].ToString();
-                    else str += "-" + arr[i];
+                    if (i == 0) str = snrs[i].ToString();
+                    else str += "-" + snrs[i];
                 }
                 return str;
             }
@@ -191,9 +191,9 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             get { return SIISNR; }
         }
 
-        public BdOldBSInfo(string i, string sii, string siq)
+        public BdOldBSInfo(string index, string sii, string siq)
         {
-            int.TryParse(i, out Index);
+            int.TryParse(index, out Index);
             int.TryParse(sii, out SIISNR);
             int.TryParse(siq, out SIQSNR);
         }
@@ -236,9 +236,9 @@ namespace BeidouSDK.Protocol.Protocol30.Parse
             get { return S2C_d_SNR; }
         }
 
-        public BdNewBSInfo(string i, string s2c_d, string s2c_p, string reserved)
+        public BdNewBSInfo(string index, string s2c_d, string s2c_p, string reserved)
         {
-            int.TryParse(i, out Index);
+            int.TryParse(index, out Index);
             int.TryParse(s2c_d, out S2C_d_SNR);
             int.TryParse(s2c_p, out S2C_p_SNR);
             int.TryParse(reserved, out S2C_Reserved);
