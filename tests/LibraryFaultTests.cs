@@ -18,7 +18,7 @@ namespace Beidou.Tests
     {
         const string GoodRmc = "$GNRMC,023543.000,A,3954.6000,N,11630.0000,E,0.00,0.00,010124,,,A*7D\r\n";
 
-        // Item 1: a complete sentence whose body throws is still consumed.
+        // A complete sentence whose body throws is still consumed.
         [Theory]
         [InlineData("$GNGGA,,,,,,0,00,25.5,,,,,,*64")]
         [InlineData("$GNRMC,,V,,,,,,,,,,N*4D")]
@@ -35,7 +35,7 @@ namespace Beidou.Tests
             Assert.Equal(sentence.Length + 2, ProtocolParse.Parse(datas).GetParseLen());
         }
 
-        // Item 1: a 4.0 frame whose body throws (a frame-0 ICXX cut short) is still consumed.
+        // A 4.0 frame whose body throws (a frame-0 ICXX cut short) is still consumed.
         [Fact]
         public void Frame40ThatThrowsIsConsumed()
         {
@@ -43,7 +43,7 @@ namespace Beidou.Tests
             Assert.Equal(f.Length, ProtocolParse.Parse(f).GetParseLen());
         }
 
-        // Item 1: a no-fix GGA between good RMCs no longer stalls UdpServerHandler.
+        // A no-fix GGA between good RMCs no longer stalls UdpServerHandler.
         [Fact]
         public void UdpServerHandlerDeliversFramesAfterNoFixSentence()
         {
@@ -69,7 +69,7 @@ namespace Beidou.Tests
             }
         }
 
-        // Item 2: 116°30′0″ and 39°54′36″ in a DWXX position.
+        // 116°30′0″ and 39°54′36″ in a DWXX position.
         [Fact]
         public void DwxxPositionDividesMinutesAndSeconds()
         {
@@ -79,7 +79,7 @@ namespace Beidou.Tests
             Assert.Equal(39.91, p.Latitude, 4);
         }
 
-        // Item 3: latitude comes first in WAA, as BdPacketWAA writes it.
+        // Latitude comes first in WAA, as BdPacketWAA writes it.
         [Fact]
         public void WaaRoundTripKeepsLatitudeAndLongitude()
         {
@@ -91,7 +91,7 @@ namespace Beidou.Tests
             Assert.Equal("E", waa.LongitudeDir);
         }
 
-        // Item 8: minutes and time are zero-padded, so BdParseWAA can read the packet. West and south
+        // Minutes and time are zero-padded, so BdParseWAA can read the packet. West and south
         // degrees are written as their magnitude with W and S.
         [Theory]
         [InlineData(116.5, 39.05, "11630.0", "E", "3902.", "N")]
@@ -106,14 +106,14 @@ namespace Beidou.Tests
             Assert.Matches(@"^\d{6}\.00$", waa.TimeStr);
         }
 
-        // Item 4: the 2.1 CAS03 packet matches the 0183 one, "$" and checksum included.
+        // The 2.1 CAS03 packet matches the 0183 one, "$" and checksum included.
         [Fact]
         public void Cas03SentenceStartsWithDollar()
         {
             Assert.Equal(new GnPacketPCAS03(1, 0, 1, 1, 1, 0).GetStr(), new BdPacketCAS03(1, 0, 1, 1, 1, 0).GetStr());
         }
 
-        // Item 5: an empty code-mode message keeps its category byte in Type.
+        // An empty code-mode message keeps its category byte in Type.
         [Fact]
         public void TxxxEmptyCodeMessageKeepsType()
         {
@@ -123,7 +123,7 @@ namespace Beidou.Tests
             Assert.Contains("内容：()", txxx.ToString());
         }
 
-        // Item 6: receipts are readable by callers.
+        // Receipts are readable by callers.
         [Fact]
         public void TxhzReceiptsArePublic()
         {
@@ -131,7 +131,7 @@ namespace Beidou.Tests
             Assert.Equal(7, txhz.Receipts.Single().ReceiptMinute);
         }
 
-        // Item 7: after the first client closes, a second client is accepted and read.
+        // After the first client closes, a second client is accepted and read.
         [Fact]
         public void TcpServerHandlerAcceptsNextClientAfterPeerCloses()
         {

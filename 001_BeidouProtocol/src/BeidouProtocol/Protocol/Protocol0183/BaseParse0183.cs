@@ -92,8 +92,8 @@ namespace BeidouProtocol.Protocol.Protocol0183
         {
             if (datas != null && datas.Length >= 6)
             {
-                string s = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 3, 3));
-                if (s != null && header != null && header.Length >= 6 && s == header.Substring(3))
+                string head = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 3, 3));
+                if (head != null && header != null && header.Length >= 6 && head == header.Substring(3))
                 {
                     return true;
                 }
@@ -114,8 +114,8 @@ namespace BeidouProtocol.Protocol.Protocol0183
                 return false;
             }
             int len = header.Length;
-            string s = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 0, len));
-            if (header == s)
+            string head = DataConvert.Bytes2String(DataConvert.SubBytes(datas, 0, len));
+            if (header == head)
             {
                 return true;
             }

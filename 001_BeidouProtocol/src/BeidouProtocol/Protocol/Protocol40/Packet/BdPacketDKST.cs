@@ -19,8 +19,7 @@ namespace BeidouProtocol.Protocol.Protocol40.Packet
             {
                 flag = 1;
             }
-            byte[] body = new byte[] { flag };
-            return body;
+            return new byte[] { flag };
         }
 
         public override string GetHeader()
