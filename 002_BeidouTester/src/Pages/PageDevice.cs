@@ -750,10 +750,10 @@ namespace BeidouTester.Pages
             {
                 str = text;
             }
-            else if(obj is BaseParse40 parse)
+            else if(obj is BaseParse40 parse40)
             {
-                str = DataConvert.Bytes2Hex(parse.Origin);
-                str = str + "(" + parse.Header + ")";
+                str = DataConvert.Bytes2Hex(parse40.Origin);
+                str = str + "(" + parse40.Header + ")";
             }
             else if(obj is BaseParse21 parse21)
             {
